@@ -1,0 +1,58 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Adept.Common;
+
+using AsyncDialog;
+
+namespace Library
+{
+    public partial class Login : Form
+    {
+        public Login()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Runs three sleeping delegates through one AsyncBaseDialog: ap1 (3 s) twice, then ap2 (9
+        /// s).
+        /// </summary>
+        public void testAsyncWait() {
+
+            try
+            {
+                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate ap1 = delegate()
+                {
+                    Thread.Sleep(3000);
+                };
+
+                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate ap2 = delegate()
+                {
+                    Thread.Sleep(9000);
+                };
+
+                AsyncBaseDialog ad = new AsyncBaseDialog();
+                ad.RunAsyncOperation(ap1);
+                ad.RunAsyncOperation(ap1);
+                ad.RunAsyncOperation(ap2);
+            }
+            catch (Exception ex)
+            {
+                Library.Classes.HelperClasses.ExceptionHelper.ShowSystemErrorMessage("MSP", "testAsyncWait", ex);
+            }
+        
+        }
+
+        private void Login_Load(object sender, EventArgs e)
+        {
+            // The title is translated on Load, replacing the designer's fixed "Login" text.
+            Translate();
+        }
+
+        private void Translate()
+        {
+            this.Text = CultureInfo.AdeptGetCulture("Login");
+        }
+    }
+}
