@@ -8,9 +8,8 @@ namespace Library
     {
         internal static string GetPath()
         {
-            string myPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            // CodeBase is a URI, so its directory keeps a "file:\" prefix, removed here.
-            myPath = myPath.Replace(@"file:\", "");
+            // CodeBase is a file: URI; its local path is the assembly's file on every system.
+            string myPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             return myPath;
         }
     }

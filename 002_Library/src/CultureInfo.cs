@@ -26,7 +26,7 @@ namespace Library
                 assemblyPath = Common.GetPath();
 
                 //hard code path to ensure that client dlls can access the xml file
-                assemblyPath += "\\Language\\language.xml";
+                assemblyPath = System.IO.Path.Combine(assemblyPath, "Language", "language.xml");
 
                 //Read XML file
                 //------------------------------------------------------------

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.ServiceModel;
 
 using Adept.Common;
-using Library.AdeptWCF_BBS;
 using NTier.BusinessLogic;
-using NTier.BusinessLogic.Services;
-using NTier.BusinessLogic.Helpers;
 using NTier.DataAccess;
 using System.Windows.Forms.Integration;
 using Library.WPFUserControls;

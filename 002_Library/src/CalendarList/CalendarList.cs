@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.MSProject;
 using Library.WPFUserControls;
-using ProjectData.DSCalendarTableAdapters;
 using System.Collections.Generic;
 using Library.Classes.HelperClasses;
 using NTier.BusinessLogic;
@@ -143,7 +142,7 @@ namespace Library.CalendarList
         {
             try
             {
-                this.Text = CultureInfo.VelnotroGetCulture("Import Calendar");
+                this.Text = CultureInfo.AdeptGetCulture("Import Calendar");
 
             }
             catch (Exception exc)

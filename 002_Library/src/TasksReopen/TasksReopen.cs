@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NTier.Services;
 using NTier.BusinessLogic;
-using NTier.Services.Data.DataDTO;
 using Microsoft.Office.Interop.MSProject;
-using NTier.Services.Helper;
-using NTier.BDGateway;
 
 namespace Library.TasksReopen
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using System.Windows.Documents;
 using Microsoft.Office.Interop.MSProject;
-using Microsoft.Windows.Controls;
 using AdeptLibrary.Export;
 using AdeptLibrary.Common;
 using Library.Classes;
@@ -1039,7 +1038,7 @@ namespace Library.WPFUserControls
 
                 culture = ProjectCommunication.getCurrencyCode(organizationCode, username);
 
-                foreach (Microsoft.Windows.Controls.DataGridColumn col in dgResources.Columns)
+                foreach (System.Windows.Controls.DataGridColumn col in dgResources.Columns)
                 {
                     // The currency code is appended to the cost headers. For example, "Cost1" with
                     // code "EUR" becomes the translated header followed by "(EUR)".
@@ -1074,7 +1073,7 @@ namespace Library.WPFUserControls
 
         }
 
-        private void dgResources_SelectedCellsChanged(object sender, Microsoft.Windows.Controls.SelectedCellsChangedEventArgs e)
+        private void dgResources_SelectedCellsChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
             // Selection is cleared at once so that clicking cells shows no row highlight. Editing
             // goes through the template text boxes.

@@ -42,7 +42,7 @@ namespace Library.WPFUserControls
                 // LangModules root with Languages entries, each holding Cultur and Language
                 // children.
                 string currPath = Common.GetPath();
-                currPath += "\\Language\\LanguageModule.xml";
+                currPath = System.IO.Path.Combine(currPath, "Language", "LanguageModule.xml");
                 XDocument doc = XDocument.Load(currPath);
 
                 var langMod = from p in doc.Elements("LangModules").Elements("Languages")

@@ -86,13 +86,13 @@ namespace Library.WPFUserControls
 
         private void Translate()
         {
-            this.lblOrganization.Content = CultureInfo.VelnotroGetCulture("Organization");
-            this.lblpwd.Content = CultureInfo.VelnotroGetCulture("Password");
-            this.lblUsername.Content = CultureInfo.VelnotroGetCulture("Username");
-            this.lblWebservice.Content = CultureInfo.VelnotroGetCulture("WebService");
-            this.btnConnect.Content = CultureInfo.VelnotroGetCulture("btnConnect").Replace("¤", "");
-            this.btnCancel.Content = CultureInfo.VelnotroGetCulture("btnCancel").Replace("¤", "");
-            this.chkRememberMe.Content = CultureInfo.VelnotroGetCulture("RememberMe");
+            this.lblOrganization.Content = CultureInfo.AdeptGetCulture("Organization");
+            this.lblpwd.Content = CultureInfo.AdeptGetCulture("Password");
+            this.lblUsername.Content = CultureInfo.AdeptGetCulture("Username");
+            this.lblWebservice.Content = CultureInfo.AdeptGetCulture("WebService");
+            this.btnConnect.Content = CultureInfo.AdeptGetCulture("btnConnect").Replace("¤", "");
+            this.btnCancel.Content = CultureInfo.AdeptGetCulture("btnCancel").Replace("¤", "");
+            this.chkRememberMe.Content = CultureInfo.AdeptGetCulture("RememberMe");
         }
         
         private int Calc(int input1, int input2, ref string strResult)
@@ -192,13 +192,13 @@ namespace Library.WPFUserControls
                 System.Threading.Thread.Sleep(1000);
                 if (ProjectCommunication.ChackAuthentication())
                 {
-                    System.Windows.MessageBox.Show(CultureInfo.VelnotroGetCulture("Connectet"), "ProjectShare", MessageBoxButton.OK, MessageBoxImage.Information);
+                    System.Windows.MessageBox.Show(CultureInfo.AdeptGetCulture("Connectet"), "ProjectShare", MessageBoxButton.OK, MessageBoxImage.Information);
                     this.Cursor = oldCursor;
                     ctrl.FindForm().Close();
                 }
                 else
                 {
-                    System.Windows.MessageBox.Show(CultureInfo.VelnotroGetCulture("NotConnected"), "ProjectShare", MessageBoxButton.OK, MessageBoxImage.Stop);
+                    System.Windows.MessageBox.Show(CultureInfo.AdeptGetCulture("NotConnected"), "ProjectShare", MessageBoxButton.OK, MessageBoxImage.Stop);
                     this.Cursor = oldCursor;
 
                 }

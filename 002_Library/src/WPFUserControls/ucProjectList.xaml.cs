@@ -5,8 +5,6 @@ using System.Collections;
 using System.Threading;
 using System.Windows.Input;
 using Library.Classes;
-using Library.Templates;
-using Library.ProjectService;
 using NTier.BusinessLogic;
 using Library.Classes.HelperClasses;
 
@@ -122,7 +120,7 @@ namespace Library.WPFUserControls
                 expanderFilter.Header = CultureInfo.AdeptGetCulture("FilterResults").Replace("¤", "");
                 btnFilter.Content = CultureInfo.AdeptGetCulture("Filter").Replace("¤", "");
                    
-                foreach(Microsoft.Windows.Controls.DataGridColumn col in dgWorkSheet.Columns)
+                foreach(System.Windows.Controls.DataGridColumn col in dgWorkSheet.Columns)
                 {   
                     // The column header text in XAML is the translation key. Unlike the captions
                     // above, "¤" is not stripped here.

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Library.Classes.HelperClasses;
-using Library.Classes.ClassExtensions;
-using Library.Classes.GenericClasses;
 
 namespace Library.WPFUserControls
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using Library.Classes;
 using Library.Classes.HelperClasses;
-using Microsoft.Windows.Controls;
 using Microsoft.Office.Interop.MSProject;
 
 namespace Library.WPFUserControls
@@ -65,11 +64,11 @@ namespace Library.WPFUserControls
         private void btnDelete_Click(object sender, RoutedEventArgs e)
         {
 
-            if (MessageBox.Show(CultureInfo.VelnotroGetCulture("MakeChangesConfirmMsg"), "ProjectShare", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (MessageBox.Show(CultureInfo.AdeptGetCulture("MakeChangesConfirmMsg"), "ProjectShare", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                 commitChanges();
         }
 
-        private void dgDuplicateResources_SelectedCellsChanged(object sender, Microsoft.Windows.Controls.SelectedCellsChangedEventArgs e)
+        private void dgDuplicateResources_SelectedCellsChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
             dgDuplicateResources.UnselectAll();
 
@@ -112,7 +111,7 @@ namespace Library.WPFUserControls
                 updateChangedResources();
                 populateDuplicateResources();
                 String strMsg = "Changes successfully commited.";
-                strMsg = CultureInfo.VelnotroGetCulture("ChangesCommited").Replace("¤", "");
+                strMsg = CultureInfo.AdeptGetCulture("ChangesCommited").Replace("¤", "");
                 MessageBox.Show(strMsg);
                 if (dgDuplicateResources.Items.Count == 0)
                     closeParentWinForm();
@@ -269,14 +268,14 @@ namespace Library.WPFUserControls
             try
             {
 
-                this.btnAllDuplicates.Content = CultureInfo.VelnotroGetCulture("SelectAllDuplicates").Replace("¤", "");
-                this.btnNoDuplicates.Content = CultureInfo.VelnotroGetCulture("SelectNoDuplicates").Replace("¤", "");
-                this.btnCommitChanges.Content = CultureInfo.VelnotroGetCulture("CommitChanges").Replace("¤", "");
-                this.btnClose.Content = CultureInfo.VelnotroGetCulture("btnCancel").Replace("¤", "");
-                this.lblDuplicateResources.Content = CultureInfo.VelnotroGetCulture("DuplicateResources").Replace("¤", "");
-                foreach (Microsoft.Windows.Controls.DataGridColumn col in dgDuplicateResources.Columns)
+                this.btnAllDuplicates.Content = CultureInfo.AdeptGetCulture("SelectAllDuplicates").Replace("¤", "");
+                this.btnNoDuplicates.Content = CultureInfo.AdeptGetCulture("SelectNoDuplicates").Replace("¤", "");
+                this.btnCommitChanges.Content = CultureInfo.AdeptGetCulture("CommitChanges").Replace("¤", "");
+                this.btnClose.Content = CultureInfo.AdeptGetCulture("btnCancel").Replace("¤", "");
+                this.lblDuplicateResources.Content = CultureInfo.AdeptGetCulture("DuplicateResources").Replace("¤", "");
+                foreach (System.Windows.Controls.DataGridColumn col in dgDuplicateResources.Columns)
                 {
-                    col.Header = CultureInfo.VelnotroGetCulture(col.Header.ToString());
+                    col.Header = CultureInfo.AdeptGetCulture(col.Header.ToString());
                 }
 
 
