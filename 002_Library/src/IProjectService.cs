@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.ServiceModel;
+using NTier.BusinessLogic;
+
+namespace Library
+{
+    /// <summary>
+    /// The add-in server's service contract. Every operation takes the caller's login, which
+    /// ProjectCommunication fills from the saved settings.
+    /// </summary>
+    [ServiceContract]
+    public partial interface IProjectService
+    {
+        [OperationContract]
+        bool ChackAuthentication(wsLogin login);
+
+        [OperationContract]
+        List<Project> getProjectList(wsLogin login);
+    }
+}
