@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.MSProject
     public delegate void _EProjectApp2_ProjectBeforeResourceNewEventHandler(Project pj, ref bool Cancel);
     public delegate void _EProjectApp2_ProjectAfterSaveEventHandler();
 
-    public class Application
+    public partial class Application
     {
         public Application() { ActiveProject = new Project(this); }
 
@@ -45,7 +45,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
     }
 
-    public class Project
+    public partial class Project
     {
         public Project(Application application)
         {
@@ -63,7 +63,7 @@ namespace Microsoft.Office.Interop.MSProject
         public bool Saved { get; set; }
     }
 
-    public class Resources : IEnumerable<Resource>
+    public partial class Resources : IEnumerable<Resource>
     {
         private readonly List<Resource> items = new List<Resource>();
         private int nextUniqueId = 1;
@@ -89,7 +89,7 @@ namespace Microsoft.Office.Interop.MSProject
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class Resource
+    public partial class Resource
     {
         private readonly Resources owner;
         internal string name, initials, email;

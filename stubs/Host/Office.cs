@@ -9,7 +9,7 @@ namespace Microsoft.Office.Core
 
     public delegate void _CommandBarButtonEvents_ClickEventHandler(CommandBarButton Ctrl, ref bool CancelDefault);
 
-    public class CommandBars
+    public partial class CommandBars
     {
         private readonly Dictionary<string, CommandBar> bars = new Dictionary<string, CommandBar>();
 
@@ -24,13 +24,13 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public class CommandBar
+    public partial class CommandBar
     {
         public string Name { get; set; }
         public CommandBarControls Controls { get; } = new CommandBarControls();
     }
 
-    public class CommandBarControls : IEnumerable<CommandBarControl>
+    public partial class CommandBarControls : IEnumerable<CommandBarControl>
     {
         private readonly List<CommandBarControl> items = new List<CommandBarControl>();
 
@@ -51,7 +51,7 @@ namespace Microsoft.Office.Core
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class CommandBarControl
+    public partial class CommandBarControl
     {
         public string Caption { get; set; }
         public string DescriptionText { get; set; }
@@ -59,7 +59,7 @@ namespace Microsoft.Office.Core
         public bool Visible { get; set; } = true;
     }
 
-    public class CommandBarButton : CommandBarControl
+    public partial class CommandBarButton : CommandBarControl
     {
         public event _CommandBarButtonEvents_ClickEventHandler Click;
 
@@ -71,7 +71,7 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public class CommandBarPopup : CommandBarControl
+    public partial class CommandBarPopup : CommandBarControl
     {
         public CommandBarControls Controls { get; } = new CommandBarControls();
     }
