@@ -6,6 +6,9 @@ using System.ServiceModel;
 using Library.Properties;
 using Xunit;
 
+// The tests share the Library's settings and the server's state, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Starts the server's stand-in on a free loopback port, fresh from its data file, and points
 /// the Library's settings at it as the login dialog would.
