@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using NTier.BusinessLogic;
+using Library.Classes;
 
 namespace Library
 {
@@ -16,5 +17,14 @@ namespace Library
 
         [OperationContract]
         List<Project> getProjectList(wsLogin login);
+
+        [OperationContract]
+        user getUser(wsLogin login, string username);
+
+        [OperationContract]
+        List<WPFGridResourceExport> exportResources(wsLogin login, List<WPFGridResourceExport> resources);
+
+        [OperationContract]
+        string getCurrencyCode(wsLogin login, string organizationCode, string username);
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using NTier.BusinessLogic;
 using Library.Properties;
+using Library.Classes;
 
 namespace Library
 {
@@ -40,6 +41,24 @@ namespace Library
         public static List<Project> getProjectList()
         {
             return client.getProjectList(Login);
+        }
+
+        /// <summary>The user of the organization with this username; one with UserId 0 when there is none.</summary>
+        public static user getUser(string username)
+        {
+            return client.getUser(Login, username);
+        }
+
+        /// <summary>Creates or updates the rows' users; returns the rows the server rejects, empty when it accepted all.</summary>
+        public static List<WPFGridResourceExport> exportResources(List<WPFGridResourceExport> resources)
+        {
+            return client.exportResources(Login, resources);
+        }
+
+        /// <summary>The currency code of the user's department.</summary>
+        public static string getCurrencyCode(string organizationCode, string username)
+        {
+            return client.getCurrencyCode(Login, organizationCode, username);
         }
     }
 }
