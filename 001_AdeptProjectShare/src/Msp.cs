@@ -6,11 +6,7 @@ using Microsoft.Office.Core;
 using System.Diagnostics;
 using Library;
 using Library.Resource;
-using Library.Calendar;
-using Library.TimeSheet;
-using Library.TaskComplete;
 using Library.Classes.HelperClasses;
-using Library.Policies;
 using Library.ProjectSettings;
 using Library.Classes.PropertyClasses;
 using AdeptProjectShare.Properties;
@@ -550,6 +546,9 @@ namespace AdeptProjectShare
 
         private void SetEventHandlers()
         {
+            CurrProject.ProjectBeforeResourceChange += CurrProject_ProjectBeforeResourceChange;
+            CurrProject.ProjectBeforeResourceNew += CurrProject_ProjectBeforeResourceNew;
+            CurrProject.ProjectAfterSave += CurrProject_ProjectAfterSave;
         }
 
         private void SelectSystemLangauge()
@@ -670,6 +669,55 @@ namespace AdeptProjectShare
         #endregion
 
         #region Custom Functions
+        /// <summary>
+        /// Adds the add-in's popup to the host's menu bar, with one button per command, captions
+        /// them in the chosen language and registers the host events.
+        /// </summary>
+        internal void SetCommandBar()
+        {
+            try
+            {
+                CommandBarPopup = (CommandBarPopup)CurrProject.CommandBars["Menu Bar"].Controls.Add(MsoControlType.msoControlPopup, Type.Missing, Type.Missing, Type.Missing, true);
+                CommandBarPopup.Caption = "&ProjectShare";
+
+                btnOpenSmart = addButton(CommandBarPopup, btnOpenSmart_click);
+                btnOpenReadOnly = addButton(CommandBarPopup, btnOpenReadOnly_click);
+
+                btnImport = (CommandBarPopup)CommandBarPopup.Controls.Add(MsoControlType.msoControlPopup, Type.Missing, Type.Missing, Type.Missing, true);
+                btnImportResource = addButton(btnImport, Import_Resources);
+                btnImportCalendar = addButton(btnImport, Import_Calendars);
+                btnImportUserCalendar = addButton(btnImport, Import_UserCalendars);
+                btnImportUserAbcense = addButton(btnImport, Import_UserAbcense);
+                btnImportTimeSheet = addButton(btnImport, Import_TimeSheets);
+                btnExportResource = addButton(btnImport, btnExportResource_Click);
+
+                btnReopenTimesheet = addButton(CommandBarPopup, btnReopenTasks_click);
+                btnPublishButtons = addButton(CommandBarPopup, btbPublish_click);
+                btnPublishBaseLineButtons = addButton(CommandBarPopup, PublishBaseLineButtons_click);
+
+                btnSettings = (CommandBarPopup)CommandBarPopup.Controls.Add(MsoControlType.msoControlPopup, Type.Missing, Type.Missing, Type.Missing, true);
+                btnLanguage = addButton(btnSettings, btnLanguage_click);
+                btnProjectSettings = addButton(btnSettings, btnProjectSettings_Click);
+                btnLogin = addButton(btnSettings, Login_click);
+
+                btnHelp = addButton(CommandBarPopup, btnHelp_Click);
+
+                SelectSystemLangauge();
+                SetEventHandlers();
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.ShowSystemErrorMessage("MSP", "SetCommandBar", ex);
+            }
+        }
+
+        private CommandBarButton addButton(CommandBarPopup popup, _CommandBarButtonEvents_ClickEventHandler click)
+        {
+            CommandBarButton button = (CommandBarButton)popup.Controls.Add(MsoControlType.msoControlButton, Type.Missing, Type.Missing, Type.Missing, true);
+            button.Click += click;
+            return button;
+        }
+
         /// <summary>
         /// Reset CommandBar - Walks through the entries of the menu bar
         /// </summary>
