@@ -307,7 +307,7 @@ namespace AdeptProjectShare
                         string msg = Library.CultureInfo.AdeptGetCulture("ProjectSaveInfo").ToString();
                         DialogResult res = MessageBox.Show(msg, "ProjectShare", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                        if (res == DialogResult.Yes)
+                        if (res == DialogResult.Yes && !projectContainsPublishErrors())
                         {
                             Library.ProjectCommunication.SetupCommunication();
                             wsProjectPublish publish = ProjectCommunication.PublishProject(CurrProject);

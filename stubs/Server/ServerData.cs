@@ -12,5 +12,7 @@ namespace Server
         public List<department> Departments = new List<department>();
         public List<user> Users = new List<user>();
         public List<Project> Projects = new List<Project>();
+        /// <summary>The published plans, one per project of Projects (same Projectid).</summary>
+        public List<Library.wsProjectPlan> ProjectPlans = new List<Library.wsProjectPlan>();
     }
 }
