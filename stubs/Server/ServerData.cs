@@ -14,5 +14,6 @@ namespace Server
         public List<Project> Projects = new List<Project>();
         /// <summary>The published plans, one per project of Projects (same Projectid).</summary>
         public List<Library.wsProjectPlan> ProjectPlans = new List<Library.wsProjectPlan>();
+        public List<ProjectType> ProjectTypes = new List<ProjectType>();
     }
 }

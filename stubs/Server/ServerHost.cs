@@ -1,5 +1,6 @@
 // Stand-in for the add-in's server: a WCF service (BasicHttpBinding) on a loopback address that
-// serves Library.IProjectService. Its state lives in memory, loaded at start from data.xml beside
+// serves Library.IProjectService (and Library.EntepriseServices.CreateEntepriseUser at the
+// sub-address CreateEntepriseUser). Its state lives in memory, loaded at start from data.xml beside
 // it; every answer is computed from that state and the request.
 using System;
 using System.IO;
@@ -17,6 +18,7 @@ namespace Server
                 ProjectService.Data = (ServerData)new XmlSerializer(typeof(ServerData)).Deserialize(stream);
             ServiceHost host = new ServiceHost(typeof(ProjectService), new Uri(url));
             host.AddServiceEndpoint(typeof(Library.IProjectService), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+            host.AddServiceEndpoint(typeof(Library.EntepriseServices.CreateEntepriseUser), new BasicHttpBinding(), "CreateEntepriseUser");
             host.Open();
             return host;
         }

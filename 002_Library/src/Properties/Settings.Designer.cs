@@ -81,5 +81,29 @@ namespace Library.Properties {
                 this["Localization"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool ActivationResource {
+            get {
+                return ((bool)(this["ActivationResource"]));
+            }
+            set {
+                this["ActivationResource"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int ProjectType {
+            get {
+                return ((int)(this["ProjectType"]));
+            }
+            set {
+                this["ProjectType"] = value;
+            }
+        }
     }
 }
