@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using System.Windows.Documents;
 using Microsoft.Office.Interop.MSProject;
-using AdeptLibrary.Export;
 using AdeptLibrary.Common;
 using Library.Classes;
 using Library.Classes.HelperClasses;
