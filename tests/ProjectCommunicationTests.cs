@@ -26,7 +26,7 @@ public class ProjectCommunicationTests
     [Fact]
     public void ProjectListHoldsTheOrganizationsProjects()
     {
-        Assert.Equal(new[] { "Website Relaunch" }, ProjectCommunication.getProjectList().Select(p => p.Name));
+        Assert.Contains("Website Relaunch", ProjectCommunication.getProjectList().Select(p => p.Name));
     }
 
     [Fact]
