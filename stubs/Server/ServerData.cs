@@ -14,6 +14,11 @@ namespace Server
         public List<Project> Projects = new List<Project>();
         /// <summary>The published plans, one per project of Projects (same Projectid).</summary>
         public List<Library.wsProjectPlan> ProjectPlans = new List<Library.wsProjectPlan>();
+        public List<Calendar> Calendars = new List<Calendar>();
+        public List<CalendarDetail> CalendarDetails = new List<CalendarDetail>();
+        public List<OrganizationCalendar> OrganizationCalendars = new List<OrganizationCalendar>();
+        public List<OrganCalDetail> OrganCalDetails = new List<OrganCalDetail>();
+        public List<UserCalendar> UserCalendars = new List<UserCalendar>();
         public List<ProjectType> ProjectTypes = new List<ProjectType>();
     }
 }
