@@ -59,6 +59,16 @@ public class PublishTests
         Assert.True(publish.SuccessfullPublish);
         Assert.True((bool)application.ActiveProject.Flag1);
         Assert.Contains("Publish Clean", ProjectCommunication.getProjectList().Select(p => p.Name));
+
+        // Publishing again keeps the server's assignment ids, which timesheets refer to.
+        int[] assignmentIds = ProjectCommunication.getProject("Publish Clean").Assignments.Select(a => a.AssignmentId).ToArray();
+        application.ActiveProject.Tasks.Add("Test");
+        application.ActiveProject.Tasks.Last().Assignments.Add(3, 1);
+        Assert.True(ProjectCommunication.PublishProject(application).SuccessfullPublish);
+        int[] republished = ProjectCommunication.getProject("Publish Clean").Assignments.Select(a => a.AssignmentId).ToArray();
+        Assert.Equal(assignmentIds, republished.Take(3));
+        Assert.DoesNotContain(republished[3], assignmentIds);
+        Assert.DoesNotContain(0, republished);
     }
 
     [Fact]

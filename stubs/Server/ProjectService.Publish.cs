@@ -79,6 +79,16 @@ namespace Server
                 project.Work = plan.Tasks.Sum(t => t.Work);
             }
             plan.Project = project;
+
+            // An assignment keeps the AssignmentId (which timesheets refer to) of the same task and
+            // username in the plan published before; a new one gets the next free id.
+            wsProjectPlan previous = Data.ProjectPlans.FirstOrDefault(p => p.Project.Projectid == project.Projectid);
+            int lastAssignmentId = Data.ProjectPlans.SelectMany(p => p.Assignments).Select(a => a.AssignmentId).DefaultIfEmpty(0).Max();
+            foreach (Assignment assignment in plan.Assignments)
+            {
+                Assignment before = previous?.Assignments.FirstOrDefault(a => a.TaskId == assignment.TaskId && string.Equals(a.Username, assignment.Username, StringComparison.OrdinalIgnoreCase));
+                assignment.AssignmentId = before != null ? before.AssignmentId : ++lastAssignmentId;
+            }
             Data.ProjectPlans.RemoveAll(p => p.Project.Projectid == project.Projectid);
             Data.ProjectPlans.Add(plan);
 
