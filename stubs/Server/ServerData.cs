@@ -14,6 +14,8 @@ namespace Server
         public List<Project> Projects = new List<Project>();
         /// <summary>The published plans, one per project of Projects (same Projectid).</summary>
         public List<Library.wsProjectPlan> ProjectPlans = new List<Library.wsProjectPlan>();
+        /// <summary>Timesheet entries, each of an assignment of a published plan (same AssignmentId).</summary>
+        public List<Timesheet> Timesheets = new List<Timesheet>();
         public List<Calendar> Calendars = new List<Calendar>();
         public List<CalendarDetail> CalendarDetails = new List<CalendarDetail>();
         public List<OrganizationCalendar> OrganizationCalendars = new List<OrganizationCalendar>();
