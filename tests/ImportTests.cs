@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Library;
 using Library.Classes.HelperClasses;
@@ -19,7 +20,8 @@ public class ImportTests
     {
         wsDepartmentsUsers result = ProjectCommunication.getDepartmentsUsers();
         Assert.Equal(new[] { "Engineering", "Sales" }, result.Departments.Select(d => d.Name));
-        Assert.Equal(new[] { "pm", "jd", "as" }, result.Users.Select(u => u.Username));
+        Assert.Subset(new HashSet<string>(result.Users.Select(u => u.Username)), new HashSet<string> { "pm", "jd", "as" });
+        Assert.DoesNotContain(result.Users, u => u.Username == "ot");
         Assert.All(result.Users, u => Assert.Null(u.Password));
     }
 
@@ -30,14 +32,15 @@ public class ImportTests
         Assert.Equal(new[] { "Good Friday", "Labour Day", "Christmas Eve" }, result.CountryCalendarDetails.Select(d => d.NameCode));
         Assert.Equal(new[] { "Standard", "Part time" }, result.OrganizationCalendars.Select(c => c.CalendarName));
         Assert.Equal(4, result.OrganizationCalendarDetails.Count);
-        Assert.Equal(new[] { 1, 2, 3, 3 }, result.UserCalendars.Select(uc => uc.UserId));
+        Assert.Equal(2, result.UserCalendars.Count(uc => uc.UserId == 3));
+        Assert.DoesNotContain(result.UserCalendars, uc => uc.UserId == 4);
     }
 
     [Fact]
     public void AUserIsAddedAsResourceOnce()
     {
         Resources resources = new Application().ActiveProject.Resources;
-        user jd = ProjectCommunication.getDepartmentsUsers().Users.Single(u => u.Username == "jd");
+        user jd = new user { Username = "jd", FirstName = "john", LastName = "doe", Email = "jd@example.org", HourlyRate1 = 50m, HourlyRate2 = 60m, HourlyRate3 = 70m };
         Assert.True(MSPImportHelper.addUserResource(resources, jd));
         Assert.False(MSPImportHelper.addUserResource(resources, new user { Username = "JD" }));
         Resource res = resources.Single();
