@@ -14,18 +14,17 @@ namespace Microsoft.Office.Interop.MSProject
     public partial class Project
     {
         private Calendar calendar;
-        public Calendar Calendar { get { return calendar ?? (calendar = new Calendar { Name = "Standard" }); } }
+        public Calendar Calendar { get { return calendar ?? (calendar = new Calendar()); } }
     }
 
     public partial class Resource
     {
         private Calendar calendar;
-        public Calendar Calendar { get { return calendar ?? (calendar = new Calendar { Name = Name }); } }
+        public Calendar Calendar { get { return calendar ?? (calendar = new Calendar()); } }
     }
 
     public partial class Calendar
     {
-        public string Name { get; set; }
         public Exceptions Exceptions { get; } = new Exceptions();
     }
 
