@@ -21,12 +21,19 @@ namespace SqlServerStandIn
     public sealed class StandIn : IDisposable
     {
         readonly TcpListener listener;
-        readonly Database database;
+        Database database;
         readonly List<TcpClient> clients = new List<TcpClient>();
 
         StandIn(int port, string schemaPath)
         {
-            database = new Database(schemaPath);
+            // SQLite connections are opened on the stand-in's own threads only: Mono.Data.Sqlite
+            // reads the ambient Transaction.Current on Open, which the caller's thread may have left
+            // completed.
+            Exception error = null;
+            var load = new Thread(() => { try { database = new Database(schemaPath); } catch (Exception e) { error = e; } });
+            load.Start();
+            load.Join();
+            if (error != null) throw error;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             new Thread(Accept) { IsBackground = true }.Start();
