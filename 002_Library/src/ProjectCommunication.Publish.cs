@@ -16,6 +16,7 @@ namespace Library
             Project project = application.ActiveProject;
             wsProjectPlan plan = new wsProjectPlan();
             plan.Project.Name = project.Name;
+            plan.Project.ProjectType = Library.Properties.Settings.Default.ProjectType;
 
             // Blank rows of the host's collections come back as null and are skipped.
             foreach (Resource res in project.Resources)

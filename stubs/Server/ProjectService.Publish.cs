@@ -72,6 +72,7 @@ namespace Server
                 Data.Projects.Add(project);
             }
             project.IsPublished = true;
+            if (plan.Project.ProjectType != 0) project.ProjectType = plan.Project.ProjectType;
             if (plan.Tasks.Count > 0)
             {
                 project.ProjectStart = plan.Tasks.Min(t => t.StartDate);

@@ -17,8 +17,9 @@ namespace Server
             using (FileStream stream = File.OpenRead(dataFile))
                 ProjectService.Data = (ServerData)new XmlSerializer(typeof(ServerData)).Deserialize(stream);
             ServiceHost host = new ServiceHost(typeof(ProjectService), new Uri(url));
-            host.AddServiceEndpoint(typeof(Library.IProjectService), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+            // Added first: Mono hands a request to the first endpoint whose address starts its URL.
             host.AddServiceEndpoint(typeof(Library.EntepriseServices.CreateEntepriseUser), new BasicHttpBinding(), "CreateEntepriseUser");
+            host.AddServiceEndpoint(typeof(Library.IProjectService), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
             host.Open();
             return host;
         }
