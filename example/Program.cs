@@ -4,6 +4,7 @@
 // and the plan's state. Message boxes are answered with their first button (OK or Yes), their
 // text printed, since no one can click them under Xvfb.
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -24,11 +25,16 @@ namespace Example
                 Console.WriteLine("Example.exe PLAN.xml \"MENU COMMAND\"");
                 return 2;
             }
+            // The login the user would enter in the add-in's Login dialog, from App.config.
+            foreach (string key in ConfigurationManager.AppSettings.AllKeys)
+                Library.Properties.Settings.Default[key] = ConfigurationManager.AppSettings[key];
             Microsoft.Office.Interop.MSProject.Application host = LoadPlan(args[0]);
             Array custom = new object[0];
             AdeptProjectShare.Connect addIn = new AdeptProjectShare.Connect();
             addIn.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);
             addIn.OnStartupComplete(ref custom);
+            // The user saves the plan once the add-in is loaded, as before a publish.
+            host.FileSave();
 
             Console.WriteLine("Menu:");
             CommandBarButton command = PrintMenu(host.CommandBars["Menu Bar"].Controls, "  ", args[1]);
@@ -71,7 +77,6 @@ namespace Example
                 foreach (XElement a in t.Elements("Assignment"))
                     task.Assignments.Add(task.ID, project.Resources.First(res => res.Initials == (string)a.Attribute("Resource")).ID);
             }
-            host.FileSave();
             return host;
         }
 
