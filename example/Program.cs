@@ -4,6 +4,7 @@
 // and the plan's state. Message boxes are answered with their first button (OK or Yes), their
 // text printed, since no one can click them under Xvfb.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
@@ -45,7 +46,7 @@ namespace Example
             }
             Console.WriteLine("Clicking \"" + command.Caption + "\"");
             Timer answerer = new Timer { Interval = 200 };
-            answerer.Tick += delegate { AnswerMessageBoxes(); };
+            answerer.Tick += delegate { AnswerMessageBoxes(null).ForEach(message => Console.WriteLine("Message: " + message)); };
             answerer.Start();
             command.Execute();
             answerer.Stop();
@@ -56,7 +57,7 @@ namespace Example
             return 0;
         }
 
-        private static Microsoft.Office.Interop.MSProject.Application LoadPlan(string file)
+        public static Microsoft.Office.Interop.MSProject.Application LoadPlan(string file)
         {
             XElement plan = XDocument.Load(file).Root;
             Microsoft.Office.Interop.MSProject.Application host = new Microsoft.Office.Interop.MSProject.Application();
@@ -95,13 +96,19 @@ namespace Example
             return found;
         }
 
-        private static void AnswerMessageBoxes()
+        /// <summary>
+        /// Answers each open message box (Mono's WinForms) by clicking the button with the given
+        /// text, or its first button when none is given, and returns their messages.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(string button)
         {
+            List<string> messages = new List<string>();
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
-                Console.WriteLine("Message: " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                ((Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).First(b => b != null).PerformClick();
+                messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                ((Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).First(b => b != null && (button == null || b.Text.Replace("&", "") == button)).PerformClick();
             }
+            return messages;
         }
 
         private static void PrintPlan(Project project)
