@@ -42,6 +42,12 @@ namespace SqlServerStandIn
 
         public Database(string schemaPath)
         {
+            try { Load(schemaPath); }
+            catch { Dispose(); throw; }
+        }
+
+        void Load(string schemaPath)
+        {
             using (var conn = Open())
             {
                 Execute(conn, "PRAGMA journal_mode=WAL");

@@ -15,6 +15,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Mono.Data.Sqlite;
+using Mono.Unix;
+using Mono.Unix.Native;
 
 namespace SqlServerStandIn
 {
@@ -29,13 +31,13 @@ namespace SqlServerStandIn
             // SQLite connections are opened on the stand-in's own threads only: Mono.Data.Sqlite
             // reads the ambient Transaction.Current on Open, which the caller's thread may have left
             // completed.
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
             Exception error = null;
             var load = new Thread(() => { try { database = new Database(schemaPath); } catch (Exception e) { error = e; } });
             load.Start();
             load.Join();
-            if (error != null) throw error;
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
+            if (error != null) { listener.Stop(); throw error; }
             new Thread(Accept) { IsBackground = true }.Start();
         }
 
@@ -44,10 +46,12 @@ namespace SqlServerStandIn
 
         static void Main(string[] args)
         {
+            // Runs until Ctrl+C or kill; then Dispose removes the database file.
+            var stop = new[] { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) };
             using (Start(int.Parse(args[0]), args[1]))
             {
                 Console.WriteLine("SQL Server stand-in listening on 127.0.0.1:" + args[0]);
-                Thread.Sleep(Timeout.Infinite);
+                UnixSignal.WaitAny(stop);
             }
         }
 
@@ -72,8 +76,7 @@ namespace SqlServerStandIn
                 using (SqliteConnection conn = database.Open())
                     new Session(client.GetStream(), conn, database).Run();
             }
-            catch (IOException) { }
-            catch (ObjectDisposedException) { }
+            catch (Exception) { } // a broken or closed connection ends its own session only
             finally { lock (clients) clients.Remove(client); }
         }
 
@@ -257,7 +260,7 @@ namespace SqlServerStandIn
                 }
                 Done(0xFD, 0, 0, 0);
             }
-            catch (Exception e) when (e is SqlError || e is SqliteException)
+            catch (Exception e)
             {
                 Error(e as SqlError ?? new SqlError(50000, e.Message));
                 Done(0xFD, 0x02, 0, 0);
@@ -293,8 +296,9 @@ namespace SqlServerStandIn
                 }
                 Done(0xFE, 0, 0, 0);
             }
-            catch (Exception e) when (e is SqlError || e is SqliteException || e is NotSupportedException)
+            catch (Exception e)
             {
+                output.SetLength(0); // no half-written result set before the error
                 Error(e as SqlError ?? new SqlError(50000, e.Message));
                 Done(0xFE, 0x02, 0, 0);
             }
