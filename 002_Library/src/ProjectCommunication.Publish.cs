@@ -22,17 +22,9 @@ namespace Library
             foreach (Resource res in project.Resources)
             {
                 if (res == null) continue;
-                plan.Resources.Add(new NTier.BusinessLogic.user
-                {
-                    UserId = res.UniqueID,
-                    Username = res.Initials,
-                    FirstName = MSPResourceHelper.getResourceFirstName(res.Name),
-                    LastName = MSPResourceHelper.getResourceLastName(res.Name),
-                    Email = res.EMailAddress,
-                    HourlyRate1 = Convert.ToDecimal(res.Cost1),
-                    HourlyRate2 = Convert.ToDecimal(res.Cost2),
-                    HourlyRate3 = Convert.ToDecimal(res.Cost3)
-                });
+                NTier.BusinessLogic.user user = MSPResourceHelper.getResourceUser(res);
+                user.UserId = res.UniqueID;
+                plan.Resources.Add(user);
             }
 
             foreach (Task task in project.Tasks)

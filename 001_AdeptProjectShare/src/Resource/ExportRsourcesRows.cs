@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Library.Classes.HelperClasses;
-using NTier.BusinessLogic;
 
 namespace Library.Resource
 {
@@ -26,16 +25,7 @@ namespace Library.Resource
                     continue;
                 wsTaskCreate row = new wsTaskCreate { GUID = Guid.NewGuid().ToString(), MSPUID = res.UniqueID };
                 row.ErrorMessage.Add("ManuallyAddedResourceError");
-                row.User = new user
-                {
-                    Username = res.Initials,
-                    FirstName = MSPResourceHelper.getResourceFirstName(res.Name),
-                    LastName = MSPResourceHelper.getResourceLastName(res.Name),
-                    Email = res.EMailAddress,
-                    HourlyRate1 = Convert.ToDecimal(res.Cost1),
-                    HourlyRate2 = Convert.ToDecimal(res.Cost2),
-                    HourlyRate3 = Convert.ToDecimal(res.Cost3)
-                };
+                row.User = MSPResourceHelper.getResourceUser(res);
                 result.TaskCreateErrors.Add(row);
             }
             return result;

@@ -560,18 +560,7 @@ namespace Library.WPFUserControls
                             // it uses rate 1.
                             if (user != null && user.FirstName != null)
                             {
-                                //make first letters uppercase
-                                String uppercaseFirst = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.FirstName);
-                                String uppercaseLast = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.LastName);
-                                // The plan name has the form "username (First Last)", for example
-                                // "jd (John Doe)". Initials carry the bare username.
-                                res.Name = resource.Username + " (" + uppercaseFirst + " " + uppercaseLast + ")";
-                                res.EMailAddress = user.Email;
-                                res.Cost1 = user.HourlyRate1;
-                                res.Cost2 = user.HourlyRate2;
-                                res.Cost3 = user.HourlyRate3;
-                                res.StandardRate = user.HourlyRate1;
-                                res.Initials = resource.Username;
+                                MSPResourceHelper.setResourceUser(res, resource.Username, user);
                             }
                             else
                             {

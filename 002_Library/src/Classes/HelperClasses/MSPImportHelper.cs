@@ -27,15 +27,7 @@ namespace Library.Classes.HelperClasses
                 if (String.Equals(res.Initials, user.Username, StringComparison.OrdinalIgnoreCase))
                     return false;
             }
-            String uppercaseFirst = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.FirstName);
-            String uppercaseLast = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.LastName);
-            Microsoft.Office.Interop.MSProject.Resource newRes = resources.Add(user.Username + " (" + uppercaseFirst + " " + uppercaseLast + ")");
-            newRes.EMailAddress = user.Email;
-            newRes.Cost1 = user.HourlyRate1;
-            newRes.Cost2 = user.HourlyRate2;
-            newRes.Cost3 = user.HourlyRate3;
-            newRes.StandardRate = user.HourlyRate1;
-            newRes.Initials = user.Username;
+            MSPResourceHelper.setResourceUser(resources.Add(), user.Username, user);
             return true;
         }
 

@@ -56,5 +56,41 @@ namespace Library.Classes.HelperClasses
             }
             return initial;
         }
+
+        /// <summary>
+        /// The resource as the server stores a user: username from Initials, first and last name
+        /// from the name, e-mail, Cost1 to Cost3 as rates 1 to 3.
+        /// </summary>
+        public static NTier.BusinessLogic.user getResourceUser(Microsoft.Office.Interop.MSProject.Resource res)
+        {
+            return new NTier.BusinessLogic.user
+            {
+                Username = res.Initials,
+                FirstName = getResourceFirstName(res.Name),
+                LastName = getResourceLastName(res.Name),
+                Email = res.EMailAddress,
+                HourlyRate1 = Convert.ToDecimal(res.Cost1),
+                HourlyRate2 = Convert.ToDecimal(res.Cost2),
+                HourlyRate3 = Convert.ToDecimal(res.Cost3)
+            };
+        }
+
+        /// <summary>
+        /// Writes the server's user into the resource: the name "username (First Last)" with the
+        /// names' first letters upper case, for example "jd (John Doe)", Initials the bare
+        /// username, e-mail, rates 1 to 3 as Cost1 to Cost3 and rate 1 as standard rate.
+        /// </summary>
+        public static void setResourceUser(Microsoft.Office.Interop.MSProject.Resource res, string username, NTier.BusinessLogic.user user)
+        {
+            String uppercaseFirst = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.FirstName);
+            String uppercaseLast = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(user.LastName);
+            res.Name = username + " (" + uppercaseFirst + " " + uppercaseLast + ")";
+            res.EMailAddress = user.Email;
+            res.Cost1 = user.HourlyRate1;
+            res.Cost2 = user.HourlyRate2;
+            res.Cost3 = user.HourlyRate3;
+            res.StandardRate = user.HourlyRate1;
+            res.Initials = username;
+        }
     }
 }
