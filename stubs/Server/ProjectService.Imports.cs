@@ -13,7 +13,7 @@ namespace Server
         /// <summary>The organization's active users, without their passwords.</summary>
         private static List<user> ActiveUsers(organization org)
         {
-            return Users(org).Where(u => u.Active).Select(u => new user(u) { Password = null }).ToList();
+            return Users(org).Where(u => u.Active).Select(WithoutPassword).ToList();
         }
 
         public wsDepartmentsUsers getDepartmentsUsers(wsLogin login)

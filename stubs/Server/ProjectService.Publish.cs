@@ -31,7 +31,7 @@ namespace Server
             foreach (user resource in plan.Resources)
             {
                 wsTaskCreate error = new wsTaskCreate { GUID = Guid.NewGuid().ToString(), MSPUID = resource.UserId };
-                user serverUser = users.FirstOrDefault(u => string.Equals(u.Username, resource.Username, StringComparison.OrdinalIgnoreCase));
+                user serverUser = users.FirstOrDefault(u => SameName(u.Username, resource.Username));
                 if (plan.Assignments.Any(a => a.UserId == resource.UserId))
                 {
                     if (serverUser == null)
@@ -39,12 +39,12 @@ namespace Server
                     else if (!serverUser.Active)
                         error.ErrorMessage.Add("AssignmentUserInactive");
                 }
-                if (plan.Resources.Any(r => r.UserId != resource.UserId && string.Equals(r.Username, resource.Username, StringComparison.OrdinalIgnoreCase)))
+                if (plan.Resources.Any(r => r.UserId != resource.UserId && SameName(r.Username, resource.Username)))
                     error.ErrorMessage.Add("ResourceDuplicate");
 
                 if (error.ErrorMessage.Count > 0)
                 {
-                    error.User = new user(serverUser ?? resource) { Password = null };
+                    error.User = WithoutPassword(serverUser ?? resource);
                     if (serverUser == null) error.User.UserId = 0;
                     result.TaskCreateErrors.Add(error);
                 }
@@ -56,7 +56,7 @@ namespace Server
                 return result;
             }
 
-            Project project = Data.Projects.FirstOrDefault(p => p.OrganizationId == org.OrganizationId && p.Name == plan.Project.Name);
+            Project project = OrganizationProject(org, plan.Project.Name);
             if (project == null)
             {
                 project = new Project
@@ -87,7 +87,7 @@ namespace Server
             int lastAssignmentId = Data.ProjectPlans.SelectMany(p => p.Assignments).Select(a => a.AssignmentId).DefaultIfEmpty(0).Max();
             foreach (Assignment assignment in plan.Assignments)
             {
-                Assignment before = previous?.Assignments.FirstOrDefault(a => a.TaskId == assignment.TaskId && string.Equals(a.Username, assignment.Username, StringComparison.OrdinalIgnoreCase));
+                Assignment before = previous?.Assignments.FirstOrDefault(a => a.TaskId == assignment.TaskId && SameName(a.Username, assignment.Username));
                 assignment.AssignmentId = before != null ? before.AssignmentId : ++lastAssignmentId;
             }
             Data.ProjectPlans.RemoveAll(p => p.Project.Projectid == project.Projectid);
@@ -126,7 +126,7 @@ namespace Server
         /// </summary>
         private static wsProjectPlan Plan(organization org, string projectName)
         {
-            Project project = Data.Projects.FirstOrDefault(p => p.OrganizationId == org.OrganizationId && p.Name == projectName);
+            Project project = OrganizationProject(org, projectName);
             if (project == null) return new wsProjectPlan();
             return Data.ProjectPlans.FirstOrDefault(p => p.Project.Projectid == project.Projectid) ?? new wsProjectPlan { Project = project };
         }
@@ -138,7 +138,7 @@ namespace Server
         {
             if (string.IsNullOrWhiteSpace(projectName))
                 return PublishError("ProjectNameEmpty", "The project has no name.");
-            Project project = Data.Projects.FirstOrDefault(p => p.OrganizationId == org.OrganizationId && p.Name == projectName);
+            Project project = OrganizationProject(org, projectName);
             if (project != null && project.ProjectOwner != publisher.UserId)
                 return PublishError("ProjectReadOnly", "The project '" + projectName + "' is read-only for user '" + publisher.Username + "'.");
             return null;

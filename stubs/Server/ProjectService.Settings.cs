@@ -28,7 +28,7 @@ namespace Server
         {
             organization org = Data.Organizations.First();
             if (username == null || username.Length < 2) throw new FaultException("minimum2Characters");
-            if (Users(org).Any(u => string.Equals(u.Username, username, StringComparison.OrdinalIgnoreCase))) throw new FaultException("UsernameTaken");
+            if (Users(org).Any(u => SameName(u.Username, username))) throw new FaultException("UsernameTaken");
             Data.Users.Add(new user
             {
                 UserId = Data.Users.Max(u => u.UserId) + 1,

@@ -35,7 +35,7 @@ namespace Server
         {
             foreach (wsTimesheet entry in ProjectTimesheets(Authorize(login), projectName))
             {
-                if (usernames.Any(u => string.Equals(u, entry.User.Username, StringComparison.OrdinalIgnoreCase)))
+                if (usernames.Any(u => SameName(u, entry.User.Username)))
                     entry.Timesheet.Locked = false;
             }
         }
@@ -51,13 +51,13 @@ namespace Server
             return (from assignment in plan.Assignments
                     join task in plan.Tasks on assignment.TaskId equals task.MSPTaskEUID
                     join timesheet in Data.Timesheets on assignment.AssignmentId equals timesheet.AssignmentId
-                    let serverUser = users.FirstOrDefault(u => string.Equals(u.Username, assignment.Username, StringComparison.OrdinalIgnoreCase))
+                    let serverUser = users.FirstOrDefault(u => SameName(u.Username, assignment.Username))
                     select new wsTimesheet
                     {
                         Timesheet = timesheet,
                         Assignment = assignment,
                         Task = task,
-                        User = serverUser == null ? new user { Username = assignment.Username } : new user(serverUser) { Password = null }
+                        User = serverUser == null ? new user { Username = assignment.Username } : WithoutPassword(serverUser)
                     }).ToList();
         }
     }

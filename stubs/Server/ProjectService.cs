@@ -136,6 +136,18 @@ namespace Server
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>The organization's project with that name, or null.</summary>
+        private static Project OrganizationProject(organization org, string projectName)
+        {
+            return Data.Projects.FirstOrDefault(p => p.OrganizationId == org.OrganizationId && p.Name == projectName);
+        }
+
+        /// <summary>A copy of the user to send to the client, without the password.</summary>
+        private static user WithoutPassword(user user)
+        {
+            return new user(user) { Password = null };
+        }
+
         /// <summary>Whether the value is given; adds the "Missing" key when not.</summary>
         private static bool Present(string value, List<string> errors)
         {
