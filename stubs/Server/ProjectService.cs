@@ -8,7 +8,9 @@ using NTier.BusinessLogic;
 
 namespace Server
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true)]
+    // Calls run on WCF's own threads, not on a UI thread of the process that opened the host (tests run the
+    // add-in's WinForms code in the same process).
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true, UseSynchronizationContext = false)]
     public partial class ProjectService : IProjectService
     {
         internal static ServerData Data;
