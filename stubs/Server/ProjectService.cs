@@ -8,9 +8,7 @@ using NTier.BusinessLogic;
 
 namespace Server
 {
-    // Calls run on WCF's own threads, not on a UI thread of the process that opened the host (tests run the
-    // add-in's WinForms code in the same process).
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true, UseSynchronizationContext = false)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true)]
     public partial class ProjectService : IProjectService
     {
         internal static ServerData Data;
