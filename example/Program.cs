@@ -30,6 +30,10 @@ namespace Example
             foreach (string key in ConfigurationManager.AppSettings.AllKeys)
                 Library.Properties.Settings.Default[key] = ConfigurationManager.AppSettings[key];
             Microsoft.Office.Interop.MSProject.Application host = LoadPlan(args[0]);
+            // Mono's HttpWebRequest resumes on the calling thread's synchronization context; with
+            // WinForms' context installed by the first message box, the add-in's server calls on
+            // this thread can deadlock.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Array custom = new object[0];
             AdeptProjectShare.Connect addIn = new AdeptProjectShare.Connect();
             addIn.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);

@@ -17,6 +17,14 @@ public class AddInTests
 {
     private readonly ServerFixture server;
 
+    static AddInTests()
+    {
+        // Mono's HttpWebRequest resumes on the calling thread's synchronization context; with
+        // WinForms' context installed by the first message box, a WCF call made on that thread
+        // while it waits for the answer can deadlock.
+        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+    }
+
     public AddInTests(ServerFixture server)
     {
         this.server = server;
