@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using AdeptProjectShare;
 using Extensibility;
 using Microsoft.Office.Core;
@@ -111,5 +112,30 @@ public class AddInTests
         host.ActiveProject.Flag4 = true;
         Assert.Empty(Answering("Cancel", () => host.ActiveProject.Resources.Add("new (New One)")));
         Assert.Equal(3, host.ActiveProject.Resources.Count);
+    }
+
+    [Fact]
+    public void PublishingTheBaselineAsTheFirstCommandStoresItWithThePublishedPlan()
+    {
+        Application host = Load(out Connect addIn);
+        Library.ProjectCommunication.PublishProject(host);
+        Task design = host.ActiveProject.Tasks.First();
+        design.BaselineStart = new DateTime(2026, 2, 2, 8, 0, 0);
+        design.BaselineFinish = new DateTime(2026, 2, 5, 17, 0, 0);
+        design.BaselineWork = 1920.0;
+        // As in a freshly started host, no server client has been set up yet.
+        typeof(Library.ProjectCommunication).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
+        ((CommandBarButton)Controls(host.CommandBars["Menu Bar"].Controls).Single(c => c.Caption == "Publish &baseline")).Execute();
+        Application other = new Application();
+        other.ActiveProject.Tasks.Add("Left over");
+        Library.MSProjectLocal.CurrProject = other;
+        Library.MSProjectLocal.OpenProject(host.ActiveProject.Name, true, false);
+
+        Assert.Equal(new[] { "Design", "Build" }, other.ActiveProject.Tasks.Select(t => t.Name));
+        Task opened = other.ActiveProject.Tasks.First();
+        Assert.Equal(new object[] { design.BaselineStart, design.BaselineFinish, 1920.0 }, new[] { opened.BaselineStart, opened.BaselineFinish, opened.BaselineWork });
+        Assert.Null(other.ActiveProject.Tasks.Last().BaselineStart);
+        Assert.False((bool)other.ActiveProject.Flag2);
     }
 }

@@ -132,27 +132,4 @@ public class PublishTests
         Assert.True((bool)opened.Flag2);
         Assert.False((bool)opened.Flag4);
     }
-
-    [Fact]
-    public void TheBaselineIsStoredWithThePublishedPlan()
-    {
-        Application application = Plan("Publish Baseline");
-        ProjectCommunication.PublishProject(application);
-        Task design = application.ActiveProject.Tasks.First();
-        design.BaselineStart = new DateTime(2026, 2, 2, 8, 0, 0);
-        design.BaselineFinish = new DateTime(2026, 2, 5, 17, 0, 0);
-        design.BaselineWork = 1920.0;
-
-        ProjectCommunication.PublishProjectBaseLine(application);
-        Application other = new Application();
-        other.ActiveProject.Tasks.Add("Left over");
-        MSProjectLocal.CurrProject = other;
-        MSProjectLocal.OpenProject("Publish Baseline", true, false);
-
-        Assert.Equal(new[] { "Design", "Build" }, other.ActiveProject.Tasks.Select(t => t.Name));
-        Task opened = other.ActiveProject.Tasks.First();
-        Assert.Equal(new object[] { design.BaselineStart, design.BaselineFinish, 1920.0 }, new[] { opened.BaselineStart, opened.BaselineFinish, opened.BaselineWork });
-        Assert.Null(other.ActiveProject.Tasks.Last().BaselineStart);
-        Assert.False((bool)other.ActiveProject.Flag2);
-    }
 }

@@ -274,6 +274,7 @@ namespace AdeptProjectShare
                 }
                 else
                 {
+                    Library.ProjectCommunication.SetupCommunication();
                     ProjectCommunication.PublishProjectBaseLine(CurrProject);
                 }
             }
