@@ -30,8 +30,8 @@ namespace Microsoft.Office.Interop.MSProject
             return task;
         }
 
-        public IEnumerator<Task> GetEnumerator() { return items.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
+        public IEnumerator<Task> GetEnumerator() { return new List<Task>(items).GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public partial class Task
@@ -78,8 +78,8 @@ namespace Microsoft.Office.Interop.MSProject
             return assignment;
         }
 
-        public IEnumerator<Assignment> GetEnumerator() { return items.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
+        public IEnumerator<Assignment> GetEnumerator() { return new List<Assignment>(items).GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public partial class Assignment

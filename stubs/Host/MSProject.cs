@@ -2,6 +2,8 @@
 // planner (Application), its open plan (Project) and the plan's resources, kept in memory. It
 // raises ProjectBeforeResourceNew before a resource is added, ProjectBeforeResourceChange before
 // a resource field changes (a cancelled change is not applied) and ProjectAfterSave after a save.
+// Its collections enumerate a copy, so a Delete inside a foreach removes the item and the loop
+// goes on, as with the host's collections.
 using System.Collections.Generic;
 using Microsoft.Office.Core;
 
@@ -85,8 +87,8 @@ namespace Microsoft.Office.Interop.MSProject
 
         internal void Remove(Resource res) { items.Remove(res); }
 
-        public IEnumerator<Resource> GetEnumerator() { return items.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
+        public IEnumerator<Resource> GetEnumerator() { return new List<Resource>(items).GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public partial class Resource

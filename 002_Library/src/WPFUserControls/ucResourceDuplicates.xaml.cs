@@ -160,7 +160,8 @@ namespace Library.WPFUserControls
                             {
                                 WPFGridDuplicateResource origRes = new WPFGridDuplicateResource();
                                 origRes.Id = originalResource.UniqueID;
-                                origRes.FirstName = originalResource.Name;
+                                origRes.FirstName = MSPResourceHelper.getResourceFirstName(originalResource.Name);
+                                origRes.LastName = MSPResourceHelper.getResourceLastName(originalResource.Name);
                                 origRes.Delete = false;
                                 origRes.Username = originalResource.Initials;
                                 if (!localItemSource.Exists(delegate(WPFGridDuplicateResource resource)
@@ -169,7 +170,8 @@ namespace Library.WPFUserControls
 
                                 WPFGridDuplicateResource duplRes = new WPFGridDuplicateResource();
                                 duplRes.Id = r.UniqueID;
-                                duplRes.FirstName = r.Name;
+                                duplRes.FirstName = MSPResourceHelper.getResourceFirstName(r.Name);
+                                duplRes.LastName = MSPResourceHelper.getResourceLastName(r.Name);
                                 duplRes.Delete = false;
                                 duplRes.Username = r.Initials;
                                 if (!localItemSource.Exists(delegate(WPFGridDuplicateResource resource)
@@ -218,7 +220,8 @@ namespace Library.WPFUserControls
                             {
                                 WPFGridDuplicateResource origRes = new WPFGridDuplicateResource();
                                 origRes.Id = originalResource.UniqueID;
-                                origRes.FirstName = originalResource.Name;
+                                origRes.FirstName = MSPResourceHelper.getResourceFirstName(originalResource.Name);
+                                origRes.LastName = MSPResourceHelper.getResourceLastName(originalResource.Name);
                                 origRes.Delete = false;
                                 origRes.Username = originalResource.Initials;
                                 if (!localItemSource.Exists(delegate(WPFGridDuplicateResource resource)
