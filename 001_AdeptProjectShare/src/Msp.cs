@@ -123,7 +123,7 @@ namespace AdeptProjectShare
                 // here.
                 Library.Resource.ResourceAbcenseList doForm = new ResourceAbcenseList();
                 doForm.CurrProject = CurrProject.ActiveProject;
-                doForm.Localization = Settings.Default.Localization;
+                doForm.Localization = Library.Properties.Settings.Default.Localization;
                 // With no resources there is nothing to attach absences to, so the form is not
                 // opened.
                 if (CurrProject.ActiveProject.Resources.Count == 0)
