@@ -36,7 +36,7 @@ namespace Example
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Array custom = new object[0];
             AdeptProjectShare.Connect addIn = new AdeptProjectShare.Connect();
-            addIn.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);
+            addIn.OnConnection(host, ext_ConnectMode.ext_cm_Startup, null, ref custom);
             addIn.OnStartupComplete(ref custom);
             // The user saves the plan once the add-in is loaded, as before a publish.
             host.FileSave();

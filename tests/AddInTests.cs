@@ -37,7 +37,7 @@ public class AddInTests
         Application host = Example.Program.LoadPlan(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plan.xml"));
         Array custom = new object[0];
         addIn = new Connect();
-        addIn.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);
+        addIn.OnConnection(host, ext_ConnectMode.ext_cm_Startup, null, ref custom);
         addIn.OnStartupComplete(ref custom);
         return host;
     }
@@ -79,6 +79,13 @@ public class AddInTests
         Array custom = new object[0];
         addIn.OnBeginShutdown(ref custom);
         addIn.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
+
+        // Loaded by the user into a running host, the add-in gets no OnStartupComplete.
+        Application running = new Application();
+        Connect lateAddIn = new Connect();
+        lateAddIn.OnConnection(running, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);
+        Assert.Equal(captions, Controls(running.CommandBars["Menu Bar"].Controls).Select(c => c.Caption));
+        lateAddIn.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref custom);
     }
 
     [Fact]

@@ -31,13 +31,15 @@ namespace AdeptProjectShare
         {
             applicationObject = application;
             addInInstance = addInInst;
+            // Loaded after the host has started, the add-in gets no OnStartupComplete, so it
+            // builds its menu here.
+            if (connectMode == ext_ConnectMode.ext_cm_AfterStartup)
+                OnStartupComplete(ref custom);
         }
 
         //event raised before MSProject unloads add-in
         public void OnDisconnection(ext_DisconnectMode disconnectMode, ref Array custom)
         {
-            // objmsp is only created in OnStartupComplete, so this call depends on startup having
-            // finished first.
             objmsp.ResetCommandBar();
         }
 

@@ -63,15 +63,20 @@ namespace AdeptProjectShare
                 // later manual resource changes are guarded.
                 CurrProject.ActiveProject.Flag4 = true;
                 CurrProject.ActiveProject.Flag3 = true;
-                Library.ProjectCommunication.SetupCommunication();
-                UsrList doForm = new UsrList();
-                doForm.CurrProject = CurrProject;
-                doForm.CurrResources = CurrProject.ActiveProject.Resources;
-                doForm.ShowDialog();
-                // Flag4 must be cleared after the dialog closes, or manual resource edits would
-                // stay unguarded. If ShowDialog throws, it stays set, because this method has no
-                // try/finally.
-                CurrProject.ActiveProject.Flag4 = false;
+                try
+                {
+                    Library.ProjectCommunication.SetupCommunication();
+                    UsrList doForm = new UsrList();
+                    doForm.CurrProject = CurrProject;
+                    doForm.CurrResources = CurrProject.ActiveProject.Resources;
+                    doForm.ShowDialog();
+                }
+                finally
+                {
+                    // Flag4 must be cleared after the dialog closes, or manual resource edits
+                    // would stay unguarded, also when the setup or the dialog throws.
+                    CurrProject.ActiveProject.Flag4 = false;
+                }
             }
             else
             {
@@ -823,9 +828,7 @@ namespace AdeptProjectShare
             Boolean result = false;
             try
             {
-                // Blank rows in the Resources collection can come back as null, and reading their
-                // Initials then throws. The catch shows the error and returns whatever result has
-                // been found so far.
+                // Blank rows in the Resources collection can come back as null; they are skipped.
                 foreach (Resource res in CurrProject.ActiveProject.Resources)
                 {
                     foreach (Resource res1 in CurrProject.ActiveProject.Resources)
@@ -834,7 +837,7 @@ namespace AdeptProjectShare
                         // and their IDs differ. For example, "ab" and "AB" on IDs 3 and 7 count as
                         // a duplicate. The nested loop compares every pair, so the work grows with
                         // the square of the resource count.
-                        if (res.ID != res1.ID) if (res.Initials.ToLower() == res1.Initials.ToLower()) result = true;
+                        if (res != null && res1 != null && res.ID != res1.ID) if (res.Initials.ToLower() == res1.Initials.ToLower()) result = true;
                     }
                 }
             }
