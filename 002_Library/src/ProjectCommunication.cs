@@ -8,11 +8,17 @@ namespace Library
 {
     /// <summary>
     /// The calls to the add-in's server. SetupCommunication makes the client for the saved URL;
-    /// each call sends the saved organization code, username and password.
+    /// each call sends the saved organization code and username, and the password of the login.
     /// </summary>
     public static partial class ProjectCommunication
     {
         private static IProjectService client;
+
+        /// <summary>
+        /// The password the Login dialog connected with, kept out of the settings so that no later
+        /// save stores a password the user chose not to remember; the saved one until it has run.
+        /// </summary>
+        internal static string SessionPassword { get; set; }
 
         public static void SetupCommunication()
         {
@@ -28,7 +34,7 @@ namespace Library
                 {
                     OrganizationCode = Settings.Default.OrganizationCode,
                     Username = Settings.Default.Username,
-                    Password = Settings.Default.Password
+                    Password = SessionPassword ?? Settings.Default.Password
                 };
             }
         }

@@ -12,8 +12,7 @@ namespace Library.Classes {
 
         /// <summary>
         /// Copy constructor. It goes through the public setters, but a new object has no
-        /// PropertyChanged subscribers yet, so no events leave it. ActualWork is not among the
-        /// copied members and stays 0.
+        /// PropertyChanged subscribers yet, so no events leave it.
         /// </summary>
         public WPFGridTimeshet(WPFGridTimeshet timesheetToCopyFrom) {
             Accept = timesheetToCopyFrom.Accept;
@@ -46,6 +45,7 @@ namespace Library.Classes {
             AcceptedChangedRemainingWork = timesheetToCopyFrom.AcceptedChangedRemainingWork;
             RejectChangedRemainingWork = timesheetToCopyFrom.RejectChangedRemainingWork;
             actualOvertimeWork = timesheetToCopyFrom.actualOvertimeWork;
+            actualWork = timesheetToCopyFrom.actualWork;
         }
         #endregion
         #region Class members

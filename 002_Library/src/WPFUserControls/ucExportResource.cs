@@ -178,7 +178,6 @@ namespace Library.WPFUserControls
             {
                 if (ResourcesRememberedErrorKeys.Count > 0)
                 {
-                    ResourcesRememberedErrorKeys.Clear();
                     foreach (var resourceForExport in resourcesForExport)
                     {
                         foreach (WPFGridResourceExport rememberedResource in ResourcesRememberedErrorKeys)
@@ -187,6 +186,7 @@ namespace Library.WPFUserControls
                                 resourceForExport.ResourceErrorKey = rememberedResource.ResourceErrorKey;
                         }
                     }
+                    ResourcesRememberedErrorKeys.Clear();
                 }
             }
             catch (Exception ex)
@@ -459,11 +459,15 @@ namespace Library.WPFUserControls
                         //Then get the latter resource settings
                         String resourceName = resource.Username;
                         NTier.BusinessLogic.user user = ProjectCommunication.getUser(resourceName);
-                        resource.DepartmentId = user.DepartmentId;
-                        resource.EmployeeNumber = user.EmployeeNumber;
-                        resource.Cost1 = Convert.ToDecimal(user.HourlyRate1);
-                        resource.Cost2 = Convert.ToDecimal(user.HourlyRate2);
-                        resource.Cost3 = Convert.ToDecimal(user.HourlyRate3);
+                        // UserId 0 means the server has no such user, so the row keeps its values.
+                        if (user.UserId != 0)
+                        {
+                            resource.DepartmentId = user.DepartmentId;
+                            resource.EmployeeNumber = user.EmployeeNumber;
+                            resource.Cost1 = Convert.ToDecimal(user.HourlyRate1);
+                            resource.Cost2 = Convert.ToDecimal(user.HourlyRate2);
+                            resource.Cost3 = Convert.ToDecimal(user.HourlyRate3);
+                        }
                     }
                 }
             }
@@ -797,6 +801,9 @@ namespace Library.WPFUserControls
         {
             try
             {
+                // Only this click's ticked rows, so that a row sent earlier and not now is not
+                // taken as accepted.
+                ResourcesCorrectionSnapshot.Clear();
                 foreach (WPFGridResourceExport resource in dgResources.Items)
                 {
                     if (resource.FixError)

@@ -63,7 +63,7 @@ namespace Library.WPFUserControls
                 bool rememberPassword = this.chkRememberMe.IsChecked == true;
                 Library.Properties.Settings.Default.Password = rememberPassword ? this.txtPwd.Password : "";
                 Library.Properties.Settings.Default.Save();
-                Library.Properties.Settings.Default.Password = this.txtPwd.Password;
+                ProjectCommunication.SessionPassword = this.txtPwd.Password;
             }
             catch (Exception exc)
             {
@@ -111,6 +111,8 @@ namespace Library.WPFUserControls
         {
             try
             {
+                string strResult = null;
+                ((CalcDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate).EndInvoke(ref strResult, ar);
                 System.Windows.MessageBox.Show("Ended");
             }
             catch (Exception exc)
@@ -181,13 +183,13 @@ namespace Library.WPFUserControls
 
         private void Connect()
         {
+            Cursor oldCursor = this.Cursor;
             try
             {
                 HwndSource source = (HwndSource)PresentationSource.FromVisual(btnCancel);
                 System.Windows.Forms.Control ctrl = System.Windows.Forms.Control.FromChildHandle(source.Handle);
                 ProjectCommunication.SetupCommunication();
 
-                Cursor oldCursor = this.Cursor;
                 this.Cursor = Cursors.Wait;
                 System.Threading.Thread.Sleep(1000);
                 if (ProjectCommunication.ChackAuthentication())
@@ -205,6 +207,7 @@ namespace Library.WPFUserControls
             }
             catch (Exception exc)
             {
+                this.Cursor = oldCursor;
                 Library.Classes.HelperClasses.ExceptionHelper.ShowSystemErrorMessage("ucLogin", "Connect", exc);
             }
         }

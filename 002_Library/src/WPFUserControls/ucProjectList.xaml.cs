@@ -210,30 +210,36 @@ namespace Library.WPFUserControls
         {
             Cursor CurrentCursor = this.Cursor;
             this.Cursor = Cursors.Wait;
-            System.Threading.Thread.Sleep(1000);
-            ProjectCommunication.SetupCommunication();
-            List<Project> projects = ProjectCommunication.getProjectList();
-            projects.ForEach(item =>
+            try
             {
-                //Create a different project object using the existing one, this stops reference to both collections.  i.e changing the filtered one won't change the original
-                DataGridItemsSource.Add(new Project(item));
+                System.Threading.Thread.Sleep(1000);
+                ProjectCommunication.SetupCommunication();
+                List<Project> projects = ProjectCommunication.getProjectList();
+                projects.ForEach(item =>
+                {
+                    //Create a different project object using the existing one, this stops reference to both collections.  i.e changing the filtered one won't change the original
+                    DataGridItemsSource.Add(new Project(item));
+                }
+                       );
+
+
+
+                projects.ForEach(item =>
+                {
+                    //Create a different project object using the existing one, this stops reference to both collections.  i.e changing the filtered one won't change the original
+                    DataGridItemsOriginalSource.Add(new Project(item));
+                }
+                       );
+
+
+                // An empty filter shows every project.
+                bindDataGrid("");
+                Translate();
             }
-                   );
-
-
-
-            projects.ForEach(item =>
+            catch (Exception ex)
             {
-                //Create a different project object using the existing one, this stops reference to both collections.  i.e changing the filtered one won't change the original
-                DataGridItemsOriginalSource.Add(new Project(item));
+                ExceptionHelper.ShowSystemErrorMessage("ucProjectList", "UserControl_Loaded", ex);
             }
-                   );
-
-
-            // An empty filter shows every project.
-            bindDataGrid("");
-            Translate();
-
 
             this.Cursor = CurrentCursor;
             
