@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using NTier.BusinessLogic;
 using NTier.DataAccess;
 using SqlServerStandIn;
 using Xunit;
@@ -157,5 +159,18 @@ public class NTierTests : IClassFixture<SqlServerFixture>
             Assert.Equal(95.5m, reader.GetDecimal(userDataAccess.hourly_rate_1));
             Assert.True(reader.IsDBNull(userDataAccess.title));
         }
+    }
+
+    [Fact]
+    public void ALoadedApprovedTimesheetStaysApprovedThroughAnUpdate()
+    {
+        DateTime day = new DateTime(2024, 3, 4);
+        int id = TimesheetDataAccess.Insert(day, 500, 8m, null, true, false, "checked", 1, 7, day);
+        Func<Timesheet> load = () => (Timesheet)typeof(Timesheet).GetMethod("GetTimesheetById", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { id });
+
+        Timesheet timesheet = load();
+        Assert.True(timesheet.IsApprovedByPM);
+        typeof(Timesheet).GetMethod("UpdateTimesheet", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(timesheet, null);
+        Assert.True(load().IsApprovedByPM);
     }
 }

@@ -196,8 +196,8 @@ namespace NTier.BusinessLogic
 
         /// <summary>
         /// Reads by column position: 0 id, 1 working date, 2 assignment, 3 working hours, 4
-        /// overtime, 6 locked, 7 note, 8 status, 9 approver, 10 approve date. Every selector's
-        /// query must return columns in this order.
+        /// overtime, 5 approved by PM, 6 locked, 7 note, 8 status, 9 approver, 10 approve date.
+        /// Every selector's query must return columns in this order.
         /// </summary>
         protected void LoadReader(SqlDataReader reader)
         {
@@ -213,7 +213,9 @@ namespace NTier.BusinessLogic
             // A NULL overtime leaves OvertimeHours null, not 0, so "none recorded" stays distinct
             // from zero hours.
             bool IsNullOvertimeHours = reader.IsDBNull(4);
-            if (!IsNullOvertimeHours) _overtimeHours = reader.GetDecimal(4);            _locked = reader.GetBoolean(6)
+            if (!IsNullOvertimeHours) _overtimeHours = reader.GetDecimal(4);            _isApprovedByPM = reader.GetBoolean(5)
+;
+            _locked = reader.GetBoolean(6)
 ;
             // Note, approver and approve date are read with no NULL check, so a NULL in column 7,
             // 9 or 10 throws SqlNullValueException.
