@@ -70,10 +70,10 @@ namespace NTier.DataAccess
                 // A SqlParameter can belong to only one command. Passing the same instances into a
                 // second call throws ArgumentException, so callers need to build new parameters
                 // each time.
-                foreach(SqlParameter parameter in parameters)
-                    cmd.Parameters.Add(parameter);
                 try
                 {
+                  foreach(SqlParameter parameter in parameters)
+                      cmd.Parameters.Add(parameter);
                   return cmd.ExecuteNonQuery();
                 }
                 finally 
@@ -126,10 +126,10 @@ namespace NTier.DataAccess
         {
             using (SqlCommand cmd = GetSqlCommand(commandText, transaction))
             {
-                foreach(SqlParameter parameter in parameters)
-                    cmd.Parameters.Add(parameter);
                 try
                 {
+                    foreach(SqlParameter parameter in parameters)
+                        cmd.Parameters.Add(parameter);
                     return cmd.ExecuteScalar();
                 }
                 finally
