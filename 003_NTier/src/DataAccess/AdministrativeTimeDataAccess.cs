@@ -67,10 +67,9 @@ namespace NTier.DataAccess
         {
             // The key is left out, and the other seventeen values are sent by name, so their order
             // here does not matter to SqlClient. A null companyId, departmentId or
-            // isGlobalForCompany boxes to a null reference and is sent as an omitted parameter,
-            // not SQL NULL. SqlClient infers the SQL type from each value: short view goes as
-            // smallint, and percentOvertime as decimal with precision and scale taken from the
-            // value, e.g. 12.5m as precision 3, scale 1.
+            // isGlobalForCompany is sent as SQL NULL. SqlClient infers the SQL type from each
+            // value: short view goes as smallint, and percentOvertime as decimal with precision
+            // and scale taken from the value, e.g. 12.5m as precision 3, scale 1.
             return System.Convert.ToInt32(DataAccessUtility.ExecuteScalar("autogen_AdministrativeTime_Insert",transaction, new SqlParameter( "@CompanyId" , companyId ) ,new SqlParameter( "@DepartmentId" , departmentId ) ,new SqlParameter( "@WorkType" , workType ) ,new SqlParameter( "@isActive" , isActive ) ,new SqlParameter( "@IsWorkBalanced" , isWorkBalanced ) ,new SqlParameter( "@IsBudgetControlled" , isBudgetControlled ) ,new SqlParameter( "@IsPayable" , isPayable ) ,new SqlParameter( "@Category" , category ) ,new SqlParameter( "@isDefault" , isDefault ) ,new SqlParameter( "@OrganizationId" , organizationId ) ,new SqlParameter( "@isGlobalForCompany" , isGlobalForCompany ) ,new SqlParameter( "@isGlobalForDepartment" , isGlobalForDepartment ) ,new SqlParameter( "@CategoryLanguageKey" , categoryLanguageKey ) ,new SqlParameter( "@PercentOvertime" , percentOvertime ) ,new SqlParameter( "@View" , view ) ,new SqlParameter( "@ImportToProjectPlan" , importToProjectPlan ) ,new SqlParameter( "@IsInHours" , isInHours ) ), System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -125,8 +124,8 @@ namespace NTier.DataAccess
         {
             // Unlike Insert, this unboxes the scalar with a plain cast, so the procedure must
             // return a SQL int. A decimal or bigint throws InvalidCastException, and an empty
-            // result throws NullReferenceException. The same null-as-omitted rule applies to the
-            // nullable arguments.
+            // result throws NullReferenceException. A null nullable argument is sent as SQL NULL,
+            // as in Insert.
             return (int)DataAccessUtility.ExecuteScalar("autogen_AdministrativeTime_Update",transaction, new SqlParameter( "@AdministrativeTimeId" , administrativeTimeId ) ,new SqlParameter( "@CompanyId" , companyId ) ,new SqlParameter( "@DepartmentId" , departmentId ) ,new SqlParameter( "@WorkType" , workType ) ,new SqlParameter( "@isActive" , isActive ) ,new SqlParameter( "@IsWorkBalanced" , isWorkBalanced ) ,new SqlParameter( "@IsBudgetControlled" , isBudgetControlled ) ,new SqlParameter( "@IsPayable" , isPayable ) ,new SqlParameter( "@Category" , category ) ,new SqlParameter( "@isDefault" , isDefault ) ,new SqlParameter( "@OrganizationId" , organizationId ) ,new SqlParameter( "@isGlobalForCompany" , isGlobalForCompany ) ,new SqlParameter( "@isGlobalForDepartment" , isGlobalForDepartment ) ,new SqlParameter( "@CategoryLanguageKey" , categoryLanguageKey ) ,new SqlParameter( "@PercentOvertime" , percentOvertime ) ,new SqlParameter( "@View" , view ) ,new SqlParameter( "@ImportToProjectPlan" , importToProjectPlan ) ,new SqlParameter( "@IsInHours" , isInHours ) );
         }
         /// <summary>
@@ -182,8 +181,7 @@ namespace NTier.DataAccess
         /// <param name="transaction">SqlTransaction to run under</param>
         public static int DeleteAllByDepartmentId( System.Data.SqlClient.SqlTransaction transaction, int? departmentId )
         {
-            // A null departmentId is sent as an omitted parameter, not SQL NULL, so which rows are
-            // deleted depends on the procedure's default for @DepartmentId.
+            // A null departmentId is sent as SQL NULL for @DepartmentId.
             return (int)DataAccessUtility.ExecuteScalar("autogen_AdministrativeTime_DeleteByDepartmentId",transaction, new SqlParameter( "@DepartmentId" , departmentId ) );
         }
         /// <summary>
@@ -199,8 +197,7 @@ namespace NTier.DataAccess
         /// <param name="transaction">SqlTransaction to run under</param>
         public static int DeleteAllByOrganizationId( System.Data.SqlClient.SqlTransaction transaction, int organizationId )
         {
-            // organizationId is not nullable, so a value is always sent, and 0 goes as 0 rather
-            // than being omitted.
+            // organizationId is not nullable, so a value is always sent, and 0 goes as 0.
             return (int)DataAccessUtility.ExecuteScalar("autogen_AdministrativeTime_DeleteByOrganizationId",transaction, new SqlParameter( "@OrganizationId" , organizationId ) );
         }
         /// <summary>
@@ -216,8 +213,7 @@ namespace NTier.DataAccess
         /// <param name="transaction">SqlTransaction to run under</param>
         public static int DeleteAllByCompanyId( System.Data.SqlClient.SqlTransaction transaction, int? companyId )
         {
-            // A null companyId is sent as an omitted parameter, not SQL NULL, and the result
-            // depends on the procedure's default for @CompanyId.
+            // A null companyId is sent as SQL NULL for @CompanyId.
             return (int)DataAccessUtility.ExecuteScalar("autogen_AdministrativeTime_DeleteByCompanyId",transaction, new SqlParameter( "@CompanyId" , companyId ) );
         }
         /// <summary>
@@ -253,7 +249,7 @@ namespace NTier.DataAccess
         /// </summary>
         public static System.Data.SqlClient.SqlDataReader SelectAllByDepartmentId(int? departmentId)
         {
-            // The same null-as-omitted rule as DeleteAllByDepartmentId applies here.
+            // A null departmentId is sent as SQL NULL, as in DeleteAllByDepartmentId.
             return DataAccessUtility.ExecuteReader("autogen_AdministrativeTime_SelectByDepartmentId",new SqlParameter( "@DepartmentId" , departmentId ) );
         }
         /// <summary>

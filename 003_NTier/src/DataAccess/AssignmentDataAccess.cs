@@ -72,9 +72,7 @@ namespace NTier.DataAccess
             parms[3] = new SqlParameter("@WorkPercent", workPercent);
             parms[4] = new SqlParameter("@RemainingWork", remainingWork);
             parms[5] = new SqlParameter("@ActualWork", actualWork);
-            // A null nullable argument boxes to a null Value, which SqlClient treats as not
-            // supplied. The procedure then uses its own default rather than receiving an explicit
-            // NULL. The same applies to a null note.
+            // A null nullable argument is sent as SQL NULL. The same applies to a null note.
             parms[6] = new SqlParameter("@OvtActualWork", ovtActualWork);
             parms[7] = new SqlParameter("@Budget", budget);
             parms[8] = new SqlParameter("@OvtBudget", ovtBudget);

@@ -73,16 +73,13 @@ namespace NTier.DataAccess
 		    SqlParameter[] parameters = new SqlParameter[10];
             parameters[0] = new SqlParameter("@country_id", countryId);
             parameters[1] = new SqlParameter("@organization_id", organizationId);
-            // Strings are inferred as nvarchar. A null string leaves the parameter's Value null,
-            // which SqlClient treats as not supplied rather than as SQL NULL. The procedure must
-            // then give that parameter a default, or the call fails. An empty string is sent as
-            // empty text, not as NULL.
+            // Strings are inferred as nvarchar. A null string is sent as SQL NULL. An empty string
+            // is sent as empty text, not as NULL.
             parameters[2] = new SqlParameter("@CustomerName", customerName);
             parameters[3] = new SqlParameter("@PhoneNumber", phoneNumber);
             parameters[4] = new SqlParameter("@Address", address);
             parameters[5] = new SqlParameter("@ZipCode", zipCode);
-            // A null tax boxes to a null reference, not DBNull, so it follows the same
-            // not-supplied rule as null strings. A tax of 15 is sent as int 15.
+            // A null tax is sent as SQL NULL, like a null string. A tax of 15 is sent as int 15.
             parameters[6] = new SqlParameter("@Tax", tax);
             parameters[7] = new SqlParameter("@ContactPerson", contactPerson);
             parameters[8] = new SqlParameter("@ContactPersonPhone", contactPersonPhone);
@@ -150,8 +147,7 @@ namespace NTier.DataAccess
         parameters[4] = new SqlParameter("@PhoneNumber", phoneNumber);
         parameters[5] = new SqlParameter("@Address", address);
         parameters[6] = new SqlParameter("@ZipCode", zipCode);
-        // The same null rule as in Insert applies: a null tax is sent as not supplied, not as SQL
-        // NULL.
+        // The same null rule as in Insert applies: a null tax is sent as SQL NULL.
         parameters[7] = new SqlParameter("@Tax", tax);
         parameters[8] = new SqlParameter("@ContactPerson", contactPerson);
         parameters[9] = new SqlParameter("@ContactPersonPhone", contactPersonPhone);

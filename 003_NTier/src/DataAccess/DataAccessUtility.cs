@@ -1,5 +1,6 @@
 namespace NTier.DataAccess
 {
+    using System;
     using System.Data;
     using System.Data.SqlClient;
     using System.Configuration;
@@ -69,11 +70,14 @@ namespace NTier.DataAccess
             {
                 // A SqlParameter can belong to only one command. Passing the same instances into a
                 // second call throws ArgumentException, so callers need to build new parameters
-                // each time.
+                // each time. A null Value is sent as SQL NULL.
                 try
                 {
                   foreach(SqlParameter parameter in parameters)
+                  {
+                      if (parameter.Value == null) parameter.Value = DBNull.Value;
                       cmd.Parameters.Add(parameter);
+                  }
                   return cmd.ExecuteNonQuery();
                 }
                 finally 
@@ -87,7 +91,10 @@ namespace NTier.DataAccess
             using(SqlCommand cmd = GetSqlCommand(commandText,transaction))
             {
                 foreach(SqlParameter parameter in parameters)
+                {
+                    if (parameter.Value == null) parameter.Value = DBNull.Value;
                     cmd.Parameters.Add(parameter);
+                }
                 // CloseConnection ties the connection's lifetime to the reader. Without it, the
                 // connection opened in GetSqlCommand would stay open after the reader is closed.
                 if (transaction == null)
@@ -129,7 +136,10 @@ namespace NTier.DataAccess
                 try
                 {
                     foreach(SqlParameter parameter in parameters)
+                    {
+                        if (parameter.Value == null) parameter.Value = DBNull.Value;
                         cmd.Parameters.Add(parameter);
+                    }
                     return cmd.ExecuteScalar();
                 }
                 finally

@@ -110,9 +110,8 @@ namespace NTier.DataAccess
 			sqlParameters[18] = new SqlParameter("@SundayWorking", sundayWorking); 
 			sqlParameters[19] = new SqlParameter("@SundayBreak", sundayBreak); 
 			sqlParameters[20] = new SqlParameter("@UseDefaultCalendar", useDefaultCalendar); 
-			// The overtime values and the lock flag are nullable. Whether a null nullable reaches
-			// the procedure as SQL NULL or as a missing parameter depends on how SqlParameter
-			// treats a null value, so check the procedure defaults before relying on null.
+			// The overtime values and the lock flag are nullable. A null nullable reaches the
+			// procedure as SQL NULL.
 			sqlParameters[21] = new SqlParameter("@MondayWorkingOverTime", mondayWorkingOverTime); 
 			sqlParameters[22] = new SqlParameter("@MondayBreakOverTime", mondayBreakOverTime); 
 			sqlParameters[23] = new SqlParameter("@TuesdayWorkingOverTime", tuesdayWorkingOverTime); 

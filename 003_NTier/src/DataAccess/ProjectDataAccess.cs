@@ -160,8 +160,7 @@ namespace NTier.DataAccess
 			// this to run the insert without a caller's transaction.
 			SqlTransaction useTransaction = transaction;
 
-			// Nullable arguments are passed boxed. A null Nullable becomes a null reference, not a
-			// value.
+			// Nullable arguments are passed boxed. A null Nullable is sent as SQL NULL.
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@MSProjectEUID", mSProjectEUID),
@@ -660,8 +659,7 @@ namespace NTier.DataAccess
 		/// <returns>The int value of the affected rows.</returns>
 		public static int DeleteAllByCustomerid(SqlTransaction transaction, Nullable<int> customerid)
 		{
-			// customerid is nullable. A null value is sent boxed as a null reference, not as a
-			// number.
+			// customerid is nullable. A null value is sent as SQL NULL, not as a number.
 			string spName = "autogen_Project_DeleteByCustomerid";
 
 			// A null transaction is passed through to ExecuteScalar unchanged.
@@ -880,7 +878,7 @@ namespace NTier.DataAccess
 		/// <returns>SqlDataReader</returns>
 		public static SqlDataReader SelectAllByCustomerid(Nullable<int> customerid)
 		{
-			// A null customerid is sent as a null reference.
+			// A null customerid is sent as SQL NULL.
 			string spName = "autogen_Project_SelectByCustomerid";
 
 			SqlParameter[] parameterArray = new SqlParameter[]

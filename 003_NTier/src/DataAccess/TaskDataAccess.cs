@@ -75,9 +75,8 @@ namespace NTier.DataAccess
 			SqlParameter[] sqlParams = new SqlParameter[AdministrativeTimeId];
 
 			sqlParams[0] = new SqlParameter("@project_id", projectId);
-			// A null Nullable boxes to a null Value. ADO.NET then omits the parameter rather than
-			// sending SQL NULL, so the procedure's declared default applies. The same goes for
-			// null strings such as wbs, taskName and note.
+			// A null Nullable is sent as SQL NULL. The same goes for null strings such as wbs,
+			// taskName and note.
 			sqlParams[1] = new SqlParameter("@MSPTaskEUID", mSPTaskEUID);
 			sqlParams[2] = new SqlParameter("@MSPTaskID", mSPTaskID);
 			sqlParams[3] = new SqlParameter("@Work", work);

@@ -60,8 +60,8 @@ namespace NTier.DataAccess
 			string commandName = "autogen_TaskLink_Insert";
 			// @LinkTasId and @LinkCleintTaskId must stay spelled exactly as the procedure declares
 			// them, because binding is by name. linkType is a non-nullable bool sent as bit, so
-			// this call can only store 0 or 1. The two nullable client ids send no value when
-			// null, which leaves the procedure's default to apply.
+			// this call can only store 0 or 1. The two nullable client ids are sent as SQL NULL
+			// when null.
 			SqlParameter[] commandParameters =
 			{
 				new SqlParameter("@TaskId", taskId),

@@ -130,9 +130,8 @@ namespace NTier.DataAccess
 			parameterArray[0]	=	new SqlParameter("@WorkingDate", workingDate);
 			parameterArray[1]	=	new SqlParameter("@assignment_id", assignmentId);
 			parameterArray[2]	=	new SqlParameter("@WorkingHours", workingHours);
-			// The nullable overtimeHours is passed as an object. When it has no value, the
-			// parameter carries a null reference rather than an explicit database null, so how the
-			// procedure sees it depends on ADO.NET's handling of a null Value.
+			// The nullable overtimeHours is passed as an object. When it has no value, it is sent
+			// as SQL NULL.
 			parameterArray[3]	=	new SqlParameter("@OvertimeHours", overtimeHours);
 			parameterArray[4]	=	new SqlParameter("@isOvertime", isOvertime);
 			parameterArray[5]	=	new SqlParameter("@Locked", locked);
@@ -253,7 +252,7 @@ namespace NTier.DataAccess
 			parameterArray[1]	=	new SqlParameter("@WorkingDate", workingDate);
 			parameterArray[2]	=	new SqlParameter("@assignment_id", assignmentId);
 			parameterArray[3]	=	new SqlParameter("@WorkingHours", workingHours);
-			// A missing overtime value is passed as a null reference, the same way as on insert.
+			// A missing overtime value is sent as SQL NULL, the same way as on insert.
 			parameterArray[4]	=	new SqlParameter("@OvertimeHours", overtimeHours);
 			parameterArray[5]	=	new SqlParameter("@isOvertime", isOvertime);
 			parameterArray[6]	=	new SqlParameter("@Locked", locked);

@@ -38,8 +38,7 @@ namespace NTier.DataAccess
 
 			SqlParameter[] parameters = new SqlParameter[4];			
 			parameters[0] = new SqlParameter("@action_id", actionId);
-			// A null nullable boxes to null rather than DBNull.Value, so the parameter is sent
-			// without a value and the procedure's default has to cover it.
+			// A null nullable is sent as SQL NULL.
 			parameters[1] = new SqlParameter("@datetime", datetime);
 			parameters[2] = new SqlParameter("@successfull", successfull);
 			parameters[3] = new SqlParameter("@success_message", successMessage);

@@ -44,7 +44,7 @@ namespace NTier.DataAccess
         {
             // SqlClient infers each parameter's SQL type from the CLR type of its value, so active
             // goes as bit and numcode as a string. Changing a C# type here changes what the
-            // procedure receives. A null string is sent as an omitted parameter, not as SQL NULL.
+            // procedure receives. A null string is sent as SQL NULL.
             return System.Convert.ToInt32(DataAccessUtility.ExecuteScalar("autogen_country_Insert",transaction, new SqlParameter( "@name" , name ) ,new SqlParameter( "@active" , active ) ,new SqlParameter( "@iso" , iso ) ,new SqlParameter( "@printable_name" , printableName ) ,new SqlParameter( "@iso3" , iso3 ) ,new SqlParameter( "@numcode" , numcode ) ), System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>

@@ -39,8 +39,7 @@ namespace NTier.DataAccess
         {
             // Convert.ToInt32 accepts any numeric scalar, such as a decimal key, and rounds a
             // fractional value to the nearest integer. A null scalar gives 0, and DBNull throws
-            // InvalidCastException. A null cultureItemId or cultureInuseId boxes to a null
-            // reference, which SqlClient treats as an omitted parameter rather than SQL NULL.
+            // InvalidCastException. A null cultureItemId or cultureInuseId is sent as SQL NULL.
             return System.Convert.ToInt32(DataAccessUtility.ExecuteScalar("autogen_culture_text_Insert",transaction, new SqlParameter( "@culture_text" , cultureText ) ,new SqlParameter( "@culture_item_id" , cultureItemId ) ,new SqlParameter( "@culture_inuse_id" , cultureInuseId ) ), System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -110,8 +109,7 @@ namespace NTier.DataAccess
         /// <param name="transaction">SqlTransaction to run under</param>
         public static int DeleteAllByCultureInuseId( System.Data.SqlClient.SqlTransaction transaction, int? cultureInuseId )
         {
-            // A null cultureInuseId is sent as an omitted parameter, not as SQL NULL, so which
-            // rows match depends on the procedure's default for @culture_inuse_id.
+            // A null cultureInuseId is sent as SQL NULL for @culture_inuse_id.
             return (int)DataAccessUtility.ExecuteScalar("autogen_culture_text_DeleteByCultureInuseId",transaction, new SqlParameter( "@culture_inuse_id" , cultureInuseId ) );
         }
         /// <summary>

@@ -46,9 +46,7 @@ namespace NTier.DataAccess
             parameters[2] = new SqlParameter("@localeid", localeid);
             parameters[3] = new SqlParameter("@resourceset", resourceset);
             parameters[4] = new SqlParameter("@type", type);
-            // A null argument here, or for any string parameter, leaves SqlParameter.Value null,
-            // and ADO.NET then sends no value. The procedure's default for that parameter applies,
-            // or the call fails if it has none.
+            // A null argument here, or for any string parameter, is sent as SQL NULL.
             parameters[5] = new SqlParameter("@binfile", binfile);
             parameters[6] = new SqlParameter("@textfile", textfile);
             parameters[7] = new SqlParameter("@filename", filename);

@@ -81,7 +81,7 @@ namespace NTier.DataAccess
 			SqlParameter[] sqlParams = new SqlParameter[2];
 
 			sqlParams[0] = new SqlParameter("@podmodel_id", podmodelId);
-			// A null name leaves Value null, which ADO.NET omits rather than sending SQL NULL.
+			// A null name is sent as SQL NULL.
 			sqlParams[1] = new SqlParameter("@name", name);
 
 			// The unboxing cast needs the procedure to return exactly a boxed int. A null scalar

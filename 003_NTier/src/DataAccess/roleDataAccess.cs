@@ -25,7 +25,7 @@ namespace NTier.DataAccess
 		public static int Insert(SqlTransaction transaction, string name, bool active)
 		{
 			string spName = "autogen_role_Insert";
-			// A null name is sent as an unsupplied parameter, not as SQL NULL.
+			// A null name is sent as SQL NULL.
 			SqlParameter[] parameters = new SqlParameter[] {
 				new SqlParameter("@name", name),
 				new SqlParameter("@active", active)

@@ -51,8 +51,7 @@ namespace NTier.DataAccess
             String spName = "autogen_site_map_Insert";
             SqlTransaction tran = transaction;
             // Parameter names must match the procedure's parameters exactly. A null string, or a
-            // Nullable<int> with no value, boxes to a null Value, and SqlClient treats that as a
-            // parameter not supplied rather than as SQL NULL.
+            // Nullable<int> with no value, is sent as SQL NULL.
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@sit_site_map_id",sitSiteMapId)
                 , new SqlParameter("@title",title)
@@ -232,8 +231,8 @@ namespace NTier.DataAccess
         /// </summary>
         public static SqlDataReader SelectAllBySitSiteMapId(Nullable<int> sitSiteMapId)
         {
-            // The caller must close this reader too. A Nullable<int> with no value is sent as a
-            // parameter not supplied, not as SQL NULL.
+            // The caller must close this reader too. A Nullable<int> with no value is sent as SQL
+            // NULL.
             String spName = "autogen_site_map_SelectBySitSiteMapId";
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@sit_site_map_id",sitSiteMapId)

@@ -59,9 +59,8 @@ namespace NTier.DataAccess
 		{
 			const string SP_NAME = "autogen_survey_Insert";
 			// Convert.ToInt32 accepts any numeric scalar type the procedure returns, such as
-			// decimal, while Update and Delete unbox and need an exact Int32. A null active boxes
-			// to a null reference, and ADO.NET treats a parameter whose Value is null as omitted,
-			// not as DBNull.
+			// decimal, while Update and Delete unbox and need an exact Int32. A null active is sent
+			// as SQL NULL.
 			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(SP_NAME, transaction, 
 				new SqlParameter("@survey_name", surveyName), 
 				new SqlParameter("@active", active)), CultureInfo.InvariantCulture);

@@ -80,9 +80,7 @@ namespace NTier.DataAccess
 			// sent, so slot numbers are one less than the column constants; survey_question_id is
 			// constant 1 but slot 0.
 			SqlParameter[] parameterArray = new SqlParameter[4];
-			// A surveyQuestionId without a value becomes a null reference in the parameter, not an
-			// explicit database null. What the procedure then receives depends on ADO.NET's
-			// handling of a null Value.
+			// A surveyQuestionId without a value is sent as SQL NULL.
 			parameterArray[0]	=	new SqlParameter("@survey_question_id", surveyQuestionId);
 			parameterArray[1]	=	new SqlParameter("@user_id", userId);
 			// The answer text is passed unchecked. Null or empty strings reach the procedure as
@@ -154,8 +152,8 @@ namespace NTier.DataAccess
 			// constants 0 to 4.
 			SqlParameter[] parameterArray = new SqlParameter[5];
 			parameterArray[0]	=	new SqlParameter("@survey_answer_id", surveyAnswerId);
-			// Passing an empty surveyQuestionId or userId sends a null reference for that column,
-			// as on insert.
+			// Passing an empty surveyQuestionId or userId sends SQL NULL for that column, as on
+			// insert.
 			parameterArray[1]	=	new SqlParameter("@survey_question_id", surveyQuestionId);
 			parameterArray[2]	=	new SqlParameter("@user_id", userId);
 			parameterArray[3]	=	new SqlParameter("@survey_answer_text", surveyAnswerText);
@@ -367,8 +365,8 @@ namespace NTier.DataAccess
         /// </param>
 		public static SqlDataReader SelectAllBySurveyQuestionId(int? surveyQuestionId)
 		{
-			// A nullable question id is accepted, so an empty value reaches the procedure as a
-			// null reference, and the rows matched are decided there.
+			// A nullable question id is accepted, so an empty value reaches the procedure as SQL
+			// NULL, and the rows matched are decided there.
 			string sprocName = "autogen_survey_answer_SelectBySurveyQuestionId";
 			SqlParameter[] parameterArray = new SqlParameter[1];
 			parameterArray[0]	=	new SqlParameter("@survey_question_id", surveyQuestionId);

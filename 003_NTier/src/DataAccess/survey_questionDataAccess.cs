@@ -63,9 +63,7 @@ namespace NTier.DataAccess
 		public static int Insert(SqlTransaction transaction, Nullable<int> surveyAnswerId, Nullable<int> surveyId, string surveyQuestionText, Nullable<bool> active)
 		{
 			// The Nullable arguments and the string are boxed straight into SqlParameter values. A
-			// null becomes a parameter with a null Value, which ADO.NET treats as not supplied
-			// rather than DBNull. The procedure's parameter default then applies, or the call
-			// fails if it has none.
+			// null is sent as SQL NULL.
 			const string spName = "autogen_survey_question_Insert";
 			// Convert.ToInt32 accepts the identity whatever numeric type the procedure returns. A
 			// null result gives 0.
@@ -102,8 +100,7 @@ namespace NTier.DataAccess
 			// The (int) unbox requires the procedure to select exactly one Int32 value. Any other
 			// type throws InvalidCastException, and a null result throws NullReferenceException.
 			const string spName = "autogen_survey_question_Update";
-			// All columns are overwritten. A null in any Nullable argument is sent as a missing
-			// parameter, not as DBNull.
+			// All columns are overwritten. A null in any Nullable argument is sent as SQL NULL.
 			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, new SqlParameter("@survey_question_id", surveyQuestionId), new SqlParameter("@survey_answer_id", surveyAnswerId), new SqlParameter("@survey_id", surveyId), new SqlParameter("@survey_question_text", surveyQuestionText), new SqlParameter("@active", active));
 		}
 
@@ -159,8 +156,8 @@ namespace NTier.DataAccess
 		/// <returns>The number of affected records.</returns>
 		public static int DeleteAllBySurveyId(SqlTransaction transaction, Nullable<int> surveyId)
 		{
-			// This can remove every question of a survey. If surveyId is null, the parameter
-			// counts as not supplied rather than as a match for NULL survey_id values.
+			// This can remove every question of a survey. If surveyId is null, it is sent as SQL
+			// NULL.
 			const string spName = "autogen_survey_question_DeleteBySurveyId";
 			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, new SqlParameter("@survey_id", surveyId));
 		}
@@ -187,8 +184,7 @@ namespace NTier.DataAccess
 		/// <returns>The number of affected records.</returns>
 		public static int DeleteAllBySurveyAnswerId(SqlTransaction transaction, Nullable<int> surveyAnswerId)
 		{
-			// A null surveyAnswerId is sent as a missing parameter, not DBNull, so it does not
-			// select rows whose survey_answer_id is NULL.
+			// A null surveyAnswerId is sent as SQL NULL.
 			const string spName = "autogen_survey_question_DeleteBySurveyAnswerId";
 			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, new SqlParameter("@survey_answer_id", surveyAnswerId));
 		}
@@ -248,8 +244,7 @@ namespace NTier.DataAccess
 		/// </remarks>
 		public static SqlDataReader SelectAllBySurveyId(Nullable<int> surveyId)
 		{
-			// With a null surveyId the parameter is treated as not supplied. The procedure's own
-			// default decides what is returned.
+			// A null surveyId is sent as SQL NULL.
 			const string spName = "autogen_survey_question_SelectBySurveyId";
 			return DataAccessUtility.ExecuteReader(spName, new SqlParameter("@survey_id", surveyId));
 		}

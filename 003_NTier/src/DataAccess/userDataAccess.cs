@@ -110,12 +110,9 @@ namespace NTier.DataAccess
 			string commandName = "autogen_user_Insert";
 			// These parameters bind to the stored procedure by name, so each '@' string must match
 			// the declared parameter exactly. Renaming a C# argument is harmless, but renaming an
-			// '@' name breaks the call. A nullable argument without a value boxes to a null
-			// reference, not DBNull.Value, and a null string behaves the same way. ADO.NET then
-			// sends no value for that parameter, so the procedure's default applies, and a
-			// procedure without a default rejects the call. The SQL type of each parameter is
-			// inferred from the runtime value: strings go as nvarchar, bool as bit and decimal as
-			// decimal.
+			// '@' name breaks the call. A nullable argument without a value, or a null string, is
+			// sent as SQL NULL. The SQL type of each parameter is inferred from the runtime value:
+			// strings go as nvarchar, bool as bit and decimal as decimal.
 			SqlParameter[] commandParameters =
 			{
 				new SqlParameter("@department_id", departmentId),
@@ -383,8 +380,7 @@ namespace NTier.DataAccess
 		/// <param name="cultureInuseId">Value for the 'culture_inuse_id' parameter to the data access layer function.</param>
 		public static int DeleteAllByCultureInuseId(SqlTransaction transaction, int? cultureInuseId)
 		{
-			// A null cultureInuseId sends no value for @culture_inuse_id. The procedure's default
-			// then applies, and without a default the call fails before anything is deleted.
+			// A null cultureInuseId is sent as SQL NULL for @culture_inuse_id.
 			string commandName = "autogen_user_DeleteByCultureInuseId";
 			SqlParameter[] commandParameters =
 			{
@@ -519,9 +515,8 @@ namespace NTier.DataAccess
 			*/
 			
 			string commandName = "autogen_user_SelectByCultureInuseId";
-			// A null cultureInuseId sends no value for the parameter, so the same default-or-fail
-			// rule as DeleteAllByCultureInuseId applies. The caller must dispose the returned
-			// reader.
+			// A null cultureInuseId is sent as SQL NULL, as in DeleteAllByCultureInuseId. The caller
+			// must dispose the returned reader.
 			SqlParameter[] commandParameters =
 			{
 				new SqlParameter("@culture_inuse_id", cultureInuseId),
