@@ -97,8 +97,10 @@ namespace NTier.DataAccess
                 }
                 // CloseConnection ties the connection's lifetime to the reader. Without it, the
                 // connection opened in GetSqlCommand would stay open after the reader is closed.
+                // If the query fails there is no reader, so the connection is closed here.
                 if (transaction == null)
-                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    try { return cmd.ExecuteReader(CommandBehavior.CloseConnection); }
+                    catch { cmd.Connection.Close(); throw; }
                 // Under a transaction, the reader has to be closed before another command runs on
                 // that connection, unless MARS is enabled.
                 return cmd.ExecuteReader();
@@ -109,7 +111,8 @@ namespace NTier.DataAccess
             using(SqlCommand cmd = GetSqlCommand(commandText,transaction))
             {
                     if (transaction == null)
-                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    try { return cmd.ExecuteReader(CommandBehavior.CloseConnection); }
+                    catch { cmd.Connection.Close(); throw; }
                 return cmd.ExecuteReader();
             }
         }
