@@ -83,12 +83,18 @@ namespace NTier.BusinessLogic
 				ProjectTracking projectTracking = null;
 				// Returns null when no row matches the id. If several rows come back, only the
 				// first is loaded.
-				if (reader.Read())
+				try
 				{
-					projectTracking = new ProjectTracking();	
-					projectTracking.LoadReader(reader);
+					if (reader.Read())
+					{
+						projectTracking = new ProjectTracking();	
+						projectTracking.LoadReader(reader);
+					}
 				}
-				reader.Close();
+				finally
+				{
+					reader.Close();
+				}
 				return projectTracking;
 			}
 
@@ -193,13 +199,19 @@ namespace NTier.BusinessLogic
 		private static IList MakeProjectTrackingList(IList collection, SqlDataReader reader)
 		{
 			// An empty result gives an empty collection. The reader is closed once the loop ends.
-			while (reader.Read())
+			try
 			{
-				ProjectTracking projectTracking = new ProjectTracking();
-				projectTracking.LoadReader(reader);
-				collection.Add(projectTracking);
+				while (reader.Read())
+				{
+					ProjectTracking projectTracking = new ProjectTracking();
+					projectTracking.LoadReader(reader);
+					collection.Add(projectTracking);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return collection;
 		}	
 

@@ -133,13 +133,18 @@ namespace NTier.BusinessLogic
 			
 			CalendarDetail calendarDetail = null;
 			
-			if(reader.Read())
-        {
-        	calendarDetail = new CalendarDetail();
-			calendarDetail.LoadReader(reader);
+			try
+			{
+				if(reader.Read())
+	        {
+	        	calendarDetail = new CalendarDetail();
+				calendarDetail.LoadReader(reader);
+				}
 			}
-
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 
 			return calendarDetail;
 		}
@@ -260,14 +265,19 @@ namespace NTier.BusinessLogic
 		#region Private Methods
 		private static IList MakeCalendarDetailList(IList collection,SqlDataReader reader)
 		{
-			while (reader.Read())
+			try
 			{
-				CalendarDetail calendarDetail = new CalendarDetail();
-				calendarDetail.LoadReader(reader);
-				collection.Add(calendarDetail);
+				while (reader.Read())
+				{
+					CalendarDetail calendarDetail = new CalendarDetail();
+					calendarDetail.LoadReader(reader);
+					collection.Add(calendarDetail);
+				}
 			}
-			
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return collection;
 		}
 

@@ -136,12 +136,18 @@ namespace NTier.BusinessLogic
 		{
 			SqlDataReader reader = CustomerDataAccess.Select(customerID);
 			Customer returnValue = null;
-			if(reader.Read())
+			try
 			{
-				returnValue = new Customer();
-				returnValue.LoadReader(reader);
+				if(reader.Read())
+				{
+					returnValue = new Customer();
+					returnValue.LoadReader(reader);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return returnValue;
 		}
 		
@@ -305,17 +311,23 @@ namespace NTier.BusinessLogic
 		
 		/// <summary>
 		/// Adds one Customer per row in reader order; an empty result leaves the collection
-		/// unchanged. The reader is closed only after every row is read.
+		/// unchanged. The reader is closed after the last row, or when a row fails to load.
 		/// </summary>
 		private static IList MakeCustomerList(IList collection, SqlDataReader reader)
 		{
-			while(reader.Read())
+			try
 			{
-				Customer customer = new Customer();
-				customer.LoadReader(reader);
-				collection.Add(customer);	
+				while(reader.Read())
+				{
+					Customer customer = new Customer();
+					customer.LoadReader(reader);
+					collection.Add(customer);	
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return collection;
 		}
 	

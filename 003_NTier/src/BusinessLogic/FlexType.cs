@@ -149,12 +149,18 @@ namespace NTier.BusinessLogic
         {
             SqlDataReader reader = FlexTypeDataAccess.Select(flexTypeId);
             FlexType flexType = null;
-            if (reader.Read())
+            try
             {
-                flexType = new FlexType();
-                flexType.LoadReader(reader);
+                if (reader.Read())
+                {
+                    flexType = new FlexType();
+                    flexType.LoadReader(reader);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return flexType;
         }
 
@@ -310,13 +316,19 @@ namespace NTier.BusinessLogic
         {
             // An empty result returns the collection unchanged. The reader is closed after the
             // last row.
-            while (reader.Read())
+            try
             {
-                FlexType flexType = new FlexType();
-                flexType.LoadReader(reader);
-                collection.Add(flexType);
+                while (reader.Read())
+                {
+                    FlexType flexType = new FlexType();
+                    flexType.LoadReader(reader);
+                    collection.Add(flexType);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return collection;
         }
 

@@ -213,13 +213,19 @@ namespace NTier.BusinessLogic
 		{
 			// Builds one new object per row and appends it, so the collection's existing items are
 			// kept. The reader is closed after the last row.
-			while ( reader.Read() )
+			try
 			{
-                ProjectSetting projectSetting = new ProjectSetting();
-	       		projectSetting.LoadReader(reader);
-                collection.Add( projectSetting );
-	        }
-			reader.Close();
+				while ( reader.Read() )
+				{
+	                ProjectSetting projectSetting = new ProjectSetting();
+		       		projectSetting.LoadReader(reader);
+	                collection.Add( projectSetting );
+		        }
+			}
+			finally
+			{
+				reader.Close();
+			}
 			return collection;
 		}
 

@@ -82,12 +82,18 @@ namespace NTier.BusinessLogic
             SqlDataReader reader = ProjectTypeDataAccess.Select(projectTypeId);
             ProjectType projectType = null;
 
-            if(reader.Read())
+            try
             {
-                projectType = new ProjectType();
-                projectType.LoadReader(reader);
+                if(reader.Read())
+                {
+                    projectType = new ProjectType();
+                    projectType.LoadReader(reader);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return projectType;
         }
@@ -204,13 +210,19 @@ namespace NTier.BusinessLogic
 
         private static IList MakeProjectTypeList(IList collection, SqlDataReader reader)
         {
-            while (reader.Read())
+            try
             {
-                ProjectType projectType = new ProjectType();
-                projectType.LoadReader(reader);
-                collection.Add(projectType);
+                while (reader.Read())
+                {
+                    ProjectType projectType = new ProjectType();
+                    projectType.LoadReader(reader);
+                    collection.Add(projectType);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return collection;
         }

@@ -90,12 +90,18 @@ namespace NTier.BusinessLogic
             SqlDataReader reader = TaskLinkDataAccess.Select(taskLinkId);
             TaskLink taskLink = null;
 
-            if(reader.Read())
+            try
             {
-                taskLink = new TaskLink();
-                taskLink.LoadReader(reader);
+                if(reader.Read())
+                {
+                    taskLink = new TaskLink();
+                    taskLink.LoadReader(reader);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return taskLink;
         }
@@ -214,13 +220,19 @@ namespace NTier.BusinessLogic
 
         private static IList MakeTaskLinkList(IList collection, SqlDataReader reader)
         {
-            while (reader.Read())
+            try
             {
-                TaskLink taskLink = new TaskLink();
-                taskLink.LoadReader(reader);
-                collection.Add(taskLink);
+                while (reader.Read())
+                {
+                    TaskLink taskLink = new TaskLink();
+                    taskLink.LoadReader(reader);
+                    collection.Add(taskLink);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return collection;
         }

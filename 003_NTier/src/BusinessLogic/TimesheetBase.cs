@@ -165,12 +165,18 @@ namespace NTier.BusinessLogic
         {
             SqlDataReader reader = TimesheetDataAccess.Select(timesheetId);
             Timesheet uTimesheet = null;
-            if (reader.Read())
+            try
             {
-                uTimesheet = new Timesheet();
-                uTimesheet.LoadReader(reader);
+                if (reader.Read())
+                {
+                    uTimesheet = new Timesheet();
+                    uTimesheet.LoadReader(reader);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return uTimesheet;
 
         }
@@ -361,15 +367,20 @@ namespace NTier.BusinessLogic
         /// </summary>
         private static IList MakeTimesheetList(IList collection, SqlDataReader reader)
         {
-            while (reader.Read())
+            try
             {
-                Timesheet uTimesheet = new Timesheet();
-                uTimesheet.LoadReader(reader);
+                while (reader.Read())
+                {
+                    Timesheet uTimesheet = new Timesheet();
+                    uTimesheet.LoadReader(reader);
 
-                collection.Add(uTimesheet);
+                    collection.Add(uTimesheet);
+                }
             }
-
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return collection;
         }
 

@@ -275,12 +275,18 @@ namespace NTier.BusinessLogic
 			SqlDataReader reader = userDataAccess.Select(userId);
 
 			user retVal = null;
-			if ( reader.Read() )
+			try
 			{
-				retVal = new user();
-				retVal.LoadReader(reader);
+				if ( reader.Read() )
+				{
+					retVal = new user();
+					retVal.LoadReader(reader);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 
 			return retVal;
 		}
@@ -540,13 +546,19 @@ namespace NTier.BusinessLogic
 		{
 			// Drains the reader and then closes it, so callers cannot reuse it. An empty result
 			// returns the collection unchanged.
-			while ( reader.Read() )
+			try
 			{
-				user user = new user();
-				user.LoadReader(reader);
-				collection.Add(user);
+				while ( reader.Read() )
+				{
+					user user = new user();
+					user.LoadReader(reader);
+					collection.Add(user);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return collection;
 		}
 
