@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using NTier.BusinessLogic;
 using NTier.DataAccess;
 using SqlServerStandIn;
@@ -166,11 +165,10 @@ public class NTierTests : IClassFixture<SqlServerFixture>
     {
         DateTime day = new DateTime(2024, 3, 4);
         int id = TimesheetDataAccess.Insert(day, 500, 8m, null, true, false, "checked", 1, 7, day);
-        Func<Timesheet> load = () => (Timesheet)typeof(Timesheet).GetMethod("GetTimesheetById", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { id });
 
-        Timesheet timesheet = load();
+        Timesheet timesheet = Timesheet.GetTimesheetById(id);
         Assert.True(timesheet.IsApprovedByPM);
-        typeof(Timesheet).GetMethod("UpdateTimesheet", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(timesheet, null);
-        Assert.True(load().IsApprovedByPM);
+        Assert.Equal(1, timesheet.UpdateTimesheet());
+        Assert.True(Timesheet.GetTimesheetById(id).IsApprovedByPM);
     }
 }

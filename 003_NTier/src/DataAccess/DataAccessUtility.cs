@@ -90,30 +90,44 @@ namespace NTier.DataAccess
         {
             using(SqlCommand cmd = GetSqlCommand(commandText,transaction))
             {
-                foreach(SqlParameter parameter in parameters)
+                try
                 {
-                    if (parameter.Value == null) parameter.Value = DBNull.Value;
-                    cmd.Parameters.Add(parameter);
+                    foreach(SqlParameter parameter in parameters)
+                    {
+                        if (parameter.Value == null) parameter.Value = DBNull.Value;
+                        cmd.Parameters.Add(parameter);
+                    }
+                    // CloseConnection ties the connection's lifetime to the reader. Without it, the
+                    // connection opened in GetSqlCommand would stay open after the reader is closed.
+                    if (transaction == null)
+                        return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    // Under a transaction, the reader has to be closed before another command runs on
+                    // that connection, unless MARS is enabled.
+                    return cmd.ExecuteReader();
                 }
-                // CloseConnection ties the connection's lifetime to the reader. Without it, the
-                // connection opened in GetSqlCommand would stay open after the reader is closed.
-                // If the query fails there is no reader, so the connection is closed here.
-                if (transaction == null)
-                    try { return cmd.ExecuteReader(CommandBehavior.CloseConnection); }
-                    catch { cmd.Connection.Close(); throw; }
-                // Under a transaction, the reader has to be closed before another command runs on
-                // that connection, unless MARS is enabled.
-                return cmd.ExecuteReader();
+                catch
+                {
+                    // With no reader to own it, the connection opened for this call is closed here.
+                    if (transaction == null) cmd.Connection.Close();
+                    throw;
+                }
             }
         }
         private static SqlDataReader PrivateExecuteReader(string commandText, SqlTransaction transaction)
         {
             using(SqlCommand cmd = GetSqlCommand(commandText,transaction))
             {
+                try
+                {
                     if (transaction == null)
-                    try { return cmd.ExecuteReader(CommandBehavior.CloseConnection); }
-                    catch { cmd.Connection.Close(); throw; }
-                return cmd.ExecuteReader();
+                        return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    return cmd.ExecuteReader();
+                }
+                catch
+                {
+                    if (transaction == null) cmd.Connection.Close();
+                    throw;
+                }
             }
         }
         private static object PrivateExecuteScalar(string commandText, SqlTransaction transaction)
