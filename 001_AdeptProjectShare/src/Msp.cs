@@ -310,7 +310,7 @@ namespace AdeptProjectShare
                     // refuses it with the same message.
                     if (Convert.ToBoolean(CurrProject.ActiveProject.Flag2) == false)
                     {
-                        string msg = Library.CultureInfo.AdeptGetCulture("ProjectSaveInfo").ToString();
+                        string msg = Library.CultureInfo.AdeptGetCulture("ProjectSaveInfo");
                         DialogResult res = MessageBox.Show(msg, "ProjectShare", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                         if (res == DialogResult.Yes && !projectContainsPublishErrors())
@@ -333,7 +333,7 @@ namespace AdeptProjectShare
                                     // is non-empty, looks like markup (it has both '<' and '>'),
                                     // and does not contain "Reply". Anything else is shown as it
                                     // came back.
-                                    if (publish.PublishErrorMessage.IndexOf("Reply") < 0 && publish.PublishErrorMessage.ToString() != "" && publish.PublishErrorMessage.Contains("<") && publish.PublishErrorMessage.Contains(">"))
+                                    if (publish.PublishErrorMessage.IndexOf("Reply") < 0 && publish.PublishErrorMessage != "" && publish.PublishErrorMessage.Contains("<") && publish.PublishErrorMessage.Contains(">"))
                                         PublishMessage = XMLHelper.XMLErrorMessageToVerboseMessage(publish.PublishErrorMessage);
                                     else
                                         PublishMessage = publish.PublishErrorMessage;
@@ -496,21 +496,9 @@ namespace AdeptProjectShare
             // This relies on the ProjectList form holding an ElementHost as its first control,
             // whose child is a ucProjectList. If that layout changes, the casts throw, and nothing
             // here catches them.
-            string projectName = ((Library.WPFUserControls.ucProjectList)
-                    (((System.Windows.Controls.ContentControl)(
-                        (System.Windows.Forms.Integration.ElementHost)(doForm.Controls[0])
-                        ).Child
-                     )
-                     )
-                 ).SelectedProjectName;
+            string projectName = ((Library.WPFUserControls.ucProjectList)((System.Windows.Forms.Integration.ElementHost)doForm.Controls[0]).Child).SelectedProjectName;
 
-            bool overwriteProject = ((Library.WPFUserControls.ucProjectList)
-                    (((System.Windows.Controls.ContentControl)(
-                        (System.Windows.Forms.Integration.ElementHost)(doForm.Controls[0])
-                        ).Child
-                     )
-                     )
-                 ).OverwriteProject;
+            bool overwriteProject = ((Library.WPFUserControls.ucProjectList)((System.Windows.Forms.Integration.ElementHost)doForm.Controls[0]).Child).OverwriteProject;
 
             // An empty selected name means the user picked no project, so nothing is opened.
             if (!projectName.Equals(string.Empty))
@@ -527,21 +515,9 @@ namespace AdeptProjectShare
             ProjectList doForm = new ProjectList();
             doForm.ShowDialog();
             
-            string projectName = ((Library.WPFUserControls.ucProjectList)
-                    (((System.Windows.Controls.ContentControl)(
-                        (System.Windows.Forms.Integration.ElementHost)(doForm.Controls[0])
-                        ).Child
-                     )
-                     )
-                 ).SelectedProjectName;
+            string projectName = ((Library.WPFUserControls.ucProjectList)((System.Windows.Forms.Integration.ElementHost)doForm.Controls[0]).Child).SelectedProjectName;
 
-            bool overwriteProject = ((Library.WPFUserControls.ucProjectList)
-                    (((System.Windows.Controls.ContentControl)(
-                        (System.Windows.Forms.Integration.ElementHost)(doForm.Controls[0])
-                        ).Child
-                     )
-                     )
-                 ).OverwriteProject;
+            bool overwriteProject = ((Library.WPFUserControls.ucProjectList)((System.Windows.Forms.Integration.ElementHost)doForm.Controls[0]).Child).OverwriteProject;
 
             if (!projectName.Equals(string.Empty))
             {
