@@ -73,11 +73,11 @@ namespace AdeptProjectShare
         {
             try
             {
-                string s = Assembly.GetExecutingAssembly().Location;
+                string path = Assembly.GetExecutingAssembly().Location;
                 // The directory is found by removing the file name from the full path, which
                 // leaves a trailing separator before another backslash is added.
-                s = s.Replace("AdeptProjectShare.dll", "");
-                LogHelper.InitFile(s + "\\ApplicationLogs", 3, "AdeptProjectServer");
+                path = path.Replace("AdeptProjectShare.dll", "");
+                LogHelper.InitFile(path + "\\ApplicationLogs", 3, "AdeptProjectServer");
             }
             catch (System.Exception)
             {
