@@ -44,7 +44,7 @@ namespace Library.TasksReopen
         /// from a null CurrProject, is shown and skips the remaining steps, so the grid may be
         /// partly filled and the title left as "TasksReopen".
         /// </summary>
-        private void TasksReopen_Load_1(object sender, EventArgs e)
+        private void TasksReopen_Load(object sender, EventArgs e)
         {
             try
             {
@@ -101,7 +101,7 @@ namespace Library.TasksReopen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TasksReopen";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.TasksReopen_Load_1);
+            this.Load += new System.EventHandler(this.TasksReopen_Load);
             this.ResumeLayout(false);
 
         }

@@ -147,7 +147,7 @@ namespace Library.WPFUserControls
         }
         #endregion
         #region EventHandlers
-        private void button2_Click(object sender, RoutedEventArgs e)
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             closeParentWinForm();
         }

@@ -245,7 +245,7 @@ namespace Library.WPFUserControls
             
         }
 
-        private void expander1_Expanded(object sender, RoutedEventArgs e)
+        private void expanderFilter_Expanded(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -257,7 +257,7 @@ namespace Library.WPFUserControls
             }
             catch (Exception ex)
             {
-                ExceptionHelper.ShowSystemErrorMessage("ucProjectList", "expander1_Expanded", ex);
+                ExceptionHelper.ShowSystemErrorMessage("ucProjectList", "expanderFilter_Expanded", ex);
             }
         }
 

@@ -61,7 +61,7 @@ namespace Library.WPFUserControls
         {
             clearDuplicateSelection();
         }
-        private void btnDelete_Click(object sender, RoutedEventArgs e)
+        private void btnCommitChanges_Click(object sender, RoutedEventArgs e)
         {
 
             if (MessageBox.Show(CultureInfo.AdeptGetCulture("MakeChangesConfirmMsg"), "ProjectShare", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
