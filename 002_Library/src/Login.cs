@@ -15,27 +15,27 @@ namespace Library
         }
 
         /// <summary>
-        /// Runs three sleeping delegates through one AsyncBaseDialog: ap1 (3 s) twice, then ap2 (9
-        /// s).
+        /// Runs three sleeping delegates through one AsyncBaseDialog: shortWait (3 s) twice, then
+        /// longWait (9 s).
         /// </summary>
         public void testAsyncWait() {
 
             try
             {
-                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate ap1 = delegate()
+                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate shortWait = delegate()
                 {
                     Thread.Sleep(3000);
                 };
 
-                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate ap2 = delegate()
+                AsyncDialog.AsyncBaseDialog.AsyncProcessDelegate longWait = delegate()
                 {
                     Thread.Sleep(9000);
                 };
 
-                AsyncBaseDialog ad = new AsyncBaseDialog();
-                ad.RunAsyncOperation(ap1);
-                ad.RunAsyncOperation(ap1);
-                ad.RunAsyncOperation(ap2);
+                AsyncBaseDialog dialog = new AsyncBaseDialog();
+                dialog.RunAsyncOperation(shortWait);
+                dialog.RunAsyncOperation(shortWait);
+                dialog.RunAsyncOperation(longWait);
             }
             catch (Exception ex)
             {

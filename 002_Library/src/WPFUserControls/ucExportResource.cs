@@ -158,11 +158,11 @@ namespace Library.WPFUserControls
             String resourceValidationErrorMsg = errorMsg;
             try
             {
-                String culture = CultureInfo.AdeptGetCulture(errorMsg).Replace("¤", "");
+                String translated = CultureInfo.AdeptGetCulture(errorMsg).Replace("¤", "");
                 // If the lookup yields nothing once "¤" is removed, or it throws, the text passed
                 // in is returned unchanged. This lets already translated text pass through.
-                if (culture != "")
-                    resourceValidationErrorMsg = culture;
+                if (translated != "")
+                    resourceValidationErrorMsg = translated;
             }
             catch (Exception ex)
             {
@@ -753,18 +753,18 @@ namespace Library.WPFUserControls
             {
                 foreach (WPFGridResourceExport resource in gridItems)
                 {
-                    Boolean iDuplicateCheck = false;
+                    Boolean duplicateFound = false;
                     foreach (WPFGridResourceExport Innerresource in gridItems)
                     {
                         if (resource.MSPUID != Innerresource.MSPUID && resource.Username.ToLower() == Innerresource.Username.ToLower())
                         {
-                            iDuplicateCheck = true;
+                            duplicateFound = true;
                         }
                     }
                     // If no other row shares this username, ignoring case, the duplicate message
                     // is dropped. The key then falls back to the first remaining message, which
                     // requires at least one message to remain.
-                    if (!iDuplicateCheck)
+                    if (!duplicateFound)
                     {
                         resource.ResourceErrorMessage.RemoveAll(e => e == "ResourceDuplicate");
                         resource.ResourceErrorKey = resource.ResourceErrorMessage[0];
@@ -1027,11 +1027,11 @@ namespace Library.WPFUserControls
                 btnFixSelectedErrors.Content = CultureInfo.AdeptGetCulture("FixSelectedErrors").Replace("¤", "");
                 lblInfo.Content = CultureInfo.AdeptGetCulture("ErrorsHighlightedInRed").Replace("¤", "");
 
-                String culture = "";
+                String currencyCode = "";
                 String organizationCode = Library.Properties.Settings.Default.OrganizationCode;
                 String username = Library.Properties.Settings.Default.Username;
 
-                culture = ProjectCommunication.getCurrencyCode(organizationCode, username);
+                currencyCode = ProjectCommunication.getCurrencyCode(organizationCode, username);
 
                 foreach (System.Windows.Controls.DataGridColumn col in dgResources.Columns)
                 {
@@ -1040,7 +1040,7 @@ namespace Library.WPFUserControls
                     if (col.Header.ToString().StartsWith("Cost"))
                     {
                         String colHeader = CultureInfo.AdeptGetCulture(col.Header.ToString());
-                        colHeader = colHeader + "(" + culture + ")";
+                        colHeader = colHeader + "(" + currencyCode + ")";
                         col.Header = colHeader;
                     }
                     else

@@ -80,17 +80,17 @@ namespace Library.WPFUserControls
                     // The name is recorded before asking. Yes and No both close the host form, so
                     // the caller reads OverwriteProject and SelectedProjectName afterwards to
                     // learn the answer.
-                    MessageBoxResult winner = MessageBox.Show(CultureInfo.AdeptGetCulture("ProjectLoad"),
+                    MessageBoxResult answer = MessageBox.Show(CultureInfo.AdeptGetCulture("ProjectLoad"),
                                           "",
                      MessageBoxButton.YesNo,
                      MessageBoxImage.Question);
 
-                    if (winner == MessageBoxResult.Yes)
+                    if (answer == MessageBoxResult.Yes)
                     {
                         OverwriteProject = true;
                         closeParentWinForm();
                     }
-                    else if (winner == MessageBoxResult.No)
+                    else if (answer == MessageBoxResult.No)
                     {
                         OverwriteProject = false;
                         closeParentWinForm();
