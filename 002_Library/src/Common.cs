@@ -9,8 +9,7 @@ namespace Library
         internal static string GetPath()
         {
             // CodeBase is a file: URI; its local path is the assembly's file on every system.
-            string myPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
-            return myPath;
+            return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
     }
 }

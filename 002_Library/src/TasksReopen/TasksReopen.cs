@@ -53,13 +53,11 @@ namespace Library.TasksReopen
                 ((WPFUserControls.ucReopenTasks)this.elementHost.Child).CurrResources = CurrResources;
 
                 ((WPFUserControls.ucReopenTasks)this.elementHost.Child).ControlMode = ControlMode;
-                Resource currRes;
                 // Lists every resource of the application's active project, not the CurrResources
                 // collection passed above. Rows are appended to whatever the grid already holds.
                 foreach (Resource res in CurrProject.ActiveProject.Resources)
                 {
-                    currRes = res;
-                    ((WPFUserControls.ucReopenTasks)this.elementHost.Child).DataGridItemsSource.Add(currRes);
+                    ((WPFUserControls.ucReopenTasks)this.elementHost.Child).DataGridItemsSource.Add(res);
                 }
                 // Runs last, so the localized title replaces the designer text only after the grid
                 // has loaded.

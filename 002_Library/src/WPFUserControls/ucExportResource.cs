@@ -351,7 +351,7 @@ namespace Library.WPFUserControls
                         if (!resource.EmailValid)
                         {
                             if (resource.EmailErrorMsg == "")
-                                resource.EmailErrorMsg = missingMsg; ;
+                                resource.EmailErrorMsg = missingMsg;
 
                             String emailErrorMsg = emailText + " : ";
 
@@ -362,7 +362,7 @@ namespace Library.WPFUserControls
                         if (!resource.UsernameValid)
                         {
                             if (resource.UsernameErrorMsg == "")
-                                resource.UsernameErrorMsg = missingMsg; ;
+                                resource.UsernameErrorMsg = missingMsg;
 
                             String usernameErrorMsg = usernameText + " : ";
 
@@ -553,7 +553,6 @@ namespace Library.WPFUserControls
                         }
                         else
                         {
-                            String organizationCode = Library.Properties.Settings.Default.OrganizationCode;
                             NTier.BusinessLogic.user user = ProjectCommunication.getUser(resource.Username);
                             //Check if resource from assignment is deleted
                             if (user.UserId == 0)
@@ -610,8 +609,7 @@ namespace Library.WPFUserControls
                 // shown, the lookup fails and the error goes to the catch.
                 var source = PresentationSource.FromVisual(this.btnFixSelectedErrors) as System.Windows.Interop.HwndSource;
                 var control = System.Windows.Forms.Control.FromChildHandle(source.Handle);
-                var parentForm = (Form)control.FindForm();
-                parentForm.Close();
+                control.FindForm().Close();
             }
             catch (Exception ex)
             {
@@ -977,7 +975,6 @@ namespace Library.WPFUserControls
         {
             try
             {
-                String organizationCode = Library.Properties.Settings.Default.OrganizationCode;
                 NTier.BusinessLogic.user user = ProjectCommunication.getUser(username);
                 // UserId 0 means the server has no such user, so the values from the publish
                 // result are kept.

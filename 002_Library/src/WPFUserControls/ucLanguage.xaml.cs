@@ -84,8 +84,7 @@ namespace Library.WPFUserControls
         {
             try
             {
-                string CurCulture = CultureInfo.AdeptGetCulture("SelectLangauge");
-                this.lblSelectLanguage.Content = CurCulture;
+                this.lblSelectLanguage.Content = CultureInfo.AdeptGetCulture("SelectLangauge");
                 // The "¤" character is removed from the translated button text before display.
                 this.btnOK.Content = CultureInfo.AdeptGetCulture("btnOK").Replace("¤", "");
                 this.btnCancel.Content = CultureInfo.AdeptGetCulture("btnCancel").Replace("¤", "");
@@ -108,8 +107,7 @@ namespace Library.WPFUserControls
                 // With no selection SelectedItem is null and the next line throws. The error is
                 // shown, the setting is unchanged and the form stays open.
                 LanguageModule cbitem = (LanguageModule)(this.cbLanguage.SelectedItem);
-                string Lang = cbitem.Cultur;
-                Library.Properties.Settings.Default.Localization = Lang;
+                Library.Properties.Settings.Default.Localization = cbitem.Cultur;
                 // The confirmation and closing happen only after Save succeeds.
                 Library.Properties.Settings.Default.Save();
                 MessageBox.Show(CultureInfo.AdeptGetCulture("LangChoosed"));
