@@ -258,12 +258,12 @@ namespace NTier.BusinessLogic
 
 		internal static List<Customer> List()
 		{
-			return (List<Customer>) MakeCustomerList(CustomerDataAccess.SelectAll());
+			return MakeCustomerList(CustomerDataAccess.SelectAll());
 		}
 		
 		internal static List<Customer> ListByCountryId(int countryId)
 		{
-			return (List<Customer>) MakeCustomerList(CustomerDataAccess.SelectAllByCountryId(countryId));
+			return MakeCustomerList(CustomerDataAccess.SelectAllByCountryId(countryId));
 		}
 		
 		internal static IList ListByCountryId(int countryId, Type typeOfCollection)
@@ -287,7 +287,7 @@ namespace NTier.BusinessLogic
 		
 		internal static List<Customer> ListByOrganizationId(int organizationId)
 		{
-			return (List<Customer>) MakeCustomerList(CustomerDataAccess.SelectAllByOrganizationId(organizationId));
+			return MakeCustomerList(CustomerDataAccess.SelectAllByOrganizationId(organizationId));
 		}
 		
 		internal static IList ListByOrganizationId(int organizationId, Type typeOfCollection)

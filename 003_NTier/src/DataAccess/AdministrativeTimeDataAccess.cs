@@ -95,7 +95,7 @@ namespace NTier.DataAccess
         public static int Insert( int? companyId, int? departmentId, int workType, bool isActive, bool isWorkBalanced, bool isBudgetControlled, bool isPayable, string category, bool isDefault, int organizationId, bool? isGlobalForCompany, bool isGlobalForDepartment, string categoryLanguageKey, decimal percentOvertime, short view, bool importToProjectPlan, bool isInHours )
         {
             // Passes a null transaction, so the insert runs outside any caller transaction.
-            return Insert((System.Data.SqlClient.SqlTransaction)null, companyId, departmentId, workType, isActive, isWorkBalanced, isBudgetControlled, isPayable, category, isDefault, organizationId, isGlobalForCompany, isGlobalForDepartment, categoryLanguageKey, percentOvertime, view, importToProjectPlan, isInHours);
+            return Insert(null, companyId, departmentId, workType, isActive, isWorkBalanced, isBudgetControlled, isPayable, category, isDefault, organizationId, isGlobalForCompany, isGlobalForDepartment, categoryLanguageKey, percentOvertime, view, importToProjectPlan, isInHours);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace NTier.DataAccess
         public static int Update( int administrativeTimeId, int? companyId, int? departmentId, int workType, bool isActive, bool isWorkBalanced, bool isBudgetControlled, bool isPayable, string category, bool isDefault, int organizationId, bool? isGlobalForCompany, bool isGlobalForDepartment, string categoryLanguageKey, decimal percentOvertime, short view, bool importToProjectPlan, bool isInHours )
         {
             // Passes a null transaction, so the update runs outside any caller transaction.
-            return Update((System.Data.SqlClient.SqlTransaction)null, administrativeTimeId, companyId, departmentId, workType, isActive, isWorkBalanced, isBudgetControlled, isPayable, category, isDefault, organizationId, isGlobalForCompany, isGlobalForDepartment, categoryLanguageKey, percentOvertime, view, importToProjectPlan, isInHours);
+            return Update(null, administrativeTimeId, companyId, departmentId, workType, isActive, isWorkBalanced, isBudgetControlled, isPayable, category, isDefault, organizationId, isGlobalForCompany, isGlobalForDepartment, categoryLanguageKey, percentOvertime, view, importToProjectPlan, isInHours);
         }
 
         /// <summary>

@@ -256,7 +256,7 @@ namespace NTier.DataAccess
 
             parms[0] = new SqlParameter("@Assignment_id", assignmentId);
 
-            return (SqlDataReader)DataAccessUtility.ExecuteReader(spName, parms);
+            return DataAccessUtility.ExecuteReader(spName, parms);
         }
 
 
@@ -267,7 +267,7 @@ namespace NTier.DataAccess
         {
             String spName = "autogen_Assignment_SelectAll";
 
-            return (SqlDataReader)DataAccessUtility.ExecuteReader(spName);
+            return DataAccessUtility.ExecuteReader(spName);
         }
 
 
@@ -282,7 +282,7 @@ namespace NTier.DataAccess
 
             parms[0] = new SqlParameter("@Task_id", taskId);
 
-            return (SqlDataReader)DataAccessUtility.ExecuteReader(spName, parms);
+            return DataAccessUtility.ExecuteReader(spName, parms);
         }
 
 
@@ -293,7 +293,7 @@ namespace NTier.DataAccess
 
             parms[0] = new SqlParameter("@user_id", userId);
 
-            return (SqlDataReader)DataAccessUtility.ExecuteReader(spName, parms);
+            return DataAccessUtility.ExecuteReader(spName, parms);
         }
         #endregion
     }

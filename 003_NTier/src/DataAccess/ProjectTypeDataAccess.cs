@@ -36,7 +36,7 @@ namespace NTier.DataAccess
 
 		public static int Insert( string projectTypeName, int organizationId, bool isDefault, bool active )
 		{
-			return ProjectTypeDataAccess.Insert((SqlTransaction)null, projectTypeName, organizationId, isDefault, active);
+			return ProjectTypeDataAccess.Insert(null, projectTypeName, organizationId, isDefault, active);
 		}
 
 		public static int Update( SqlTransaction transaction, int projectTypeId, string projectTypeName, int organizationId, bool isDefault, bool active )
@@ -57,7 +57,7 @@ namespace NTier.DataAccess
 
 		public static int Update( int projectTypeId, string projectTypeName, int organizationId, bool isDefault, bool active )
 		{
-			return ProjectTypeDataAccess.Update((SqlTransaction)null, projectTypeId, projectTypeName, organizationId, isDefault, active);
+			return ProjectTypeDataAccess.Update(null, projectTypeId, projectTypeName, organizationId, isDefault, active);
 		}
 
 		public static int Delete( SqlTransaction transaction, int projectTypeId )

@@ -59,7 +59,7 @@ namespace NTier.DataAccess
         public static int Insert( string name, bool active, string iso, string printableName, string iso3, string numcode )
         {
             // Passes a null transaction, so the insert runs outside any caller transaction.
-            return Insert((System.Data.SqlClient.SqlTransaction)null, name, active, iso, printableName, iso3, numcode);
+            return Insert(null, name, active, iso, printableName, iso3, numcode);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace NTier.DataAccess
         /// <param name="numcode"></param>
         public static int Update( int countryId, string name, bool active, string iso, string printableName, string iso3, string numcode )
         {
-            return Update((System.Data.SqlClient.SqlTransaction)null, countryId, name, active, iso, printableName, iso3, numcode);
+            return Update(null, countryId, name, active, iso, printableName, iso3, numcode);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace NTier.DataAccess
         public static int Insert( string cultureText, int? cultureItemId, int? cultureInuseId )
         {
             // Passes a null transaction, so the insert runs under no caller transaction.
-            return Insert((System.Data.SqlClient.SqlTransaction)null, cultureText, cultureItemId, cultureInuseId);
+            return Insert(null, cultureText, cultureItemId, cultureInuseId);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace NTier.DataAccess
         /// <param name="cultureInuseId"></param>
         public static int Update( int cultureTextId, string cultureText, int? cultureItemId, int? cultureInuseId )
         {
-            return Update((System.Data.SqlClient.SqlTransaction)null, cultureTextId, cultureText, cultureItemId, cultureInuseId);
+            return Update(null, cultureTextId, cultureText, cultureItemId, cultureInuseId);
         }
 
         /// <summary>

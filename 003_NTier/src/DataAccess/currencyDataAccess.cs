@@ -32,7 +32,7 @@ namespace NTier.DataAccess
 
 		public static int Insert( string code, string name )
 		{
-			return currencyDataAccess.Insert((SqlTransaction)null, code, name);
+			return currencyDataAccess.Insert(null, code, name);
 		}
 
 		public static int Update( SqlTransaction transaction, int currencyId, string code, string name )
@@ -51,7 +51,7 @@ namespace NTier.DataAccess
 
 		public static int Update( int currencyId, string code, string name )
 		{
-			return currencyDataAccess.Update((SqlTransaction)null, currencyId, code, name);
+			return currencyDataAccess.Update(null, currencyId, code, name);
 		}
 
 		public static int Delete( SqlTransaction transaction, int currencyId )

@@ -163,7 +163,7 @@ namespace NTier.DataAccess
 			const string SP_NAME = "autogen_survey_Select";
 			// The caller owns the returned open reader and must close it after reading. Its
 			// columns must follow the survey_id, survey_name and active ordinal constants.
-			return (SqlDataReader) DataAccessUtility.ExecuteReader(SP_NAME, 
+			return DataAccessUtility.ExecuteReader(SP_NAME, 
 				new SqlParameter("@survey_id", surveyId));
 		}
 
@@ -176,7 +176,7 @@ namespace NTier.DataAccess
 		{
 			const string SP_NAME = "autogen_survey_SelectAll";
 			// The same ownership rule applies: the caller closes this reader.
-			return (SqlDataReader) DataAccessUtility.ExecuteReader(SP_NAME);
+			return DataAccessUtility.ExecuteReader(SP_NAME);
 		}
 
 		#endregion // Select Methods
