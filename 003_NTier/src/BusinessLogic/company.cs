@@ -76,7 +76,7 @@ namespace NTier.BusinessLogic
 
 			bool is_null_currencyId = reader.IsDBNull(5);
 			if (!is_null_currencyId)
-				_currencyId = new int?(reader.GetInt32(5));
+				_currencyId = reader.GetInt32(5);
 		}
 
 		internal int Insertcompany(SqlTransaction transaction)

@@ -177,7 +177,7 @@ _code = null;
 _registered = null; 
 _cultureInuseId = null; 
 _created = DateTime.MinValue; 
-_documentSpaceSize = new decimal(); 
+_documentSpaceSize = 0; 
 
 } 
 /// <summary>

@@ -80,7 +80,7 @@ namespace NTier.BusinessLogic
 
 			bool is_null_sitSiteMapId = reader.IsDBNull(1);
 			if (!is_null_sitSiteMapId)
-				_sitSiteMapId = new int?(reader.GetInt32(1));
+				_sitSiteMapId = reader.GetInt32(1);
 
 			// Title and url are read without a null check, so a NULL in either throws
 			// SqlNullValueException.
@@ -102,7 +102,7 @@ namespace NTier.BusinessLogic
 
 			bool is_null_hierarchyNumber = reader.IsDBNull(7);
 			if (!is_null_hierarchyNumber)
-				_hierarchyNumber = new int?(reader.GetInt32(7));
+				_hierarchyNumber = reader.GetInt32(7);
 
 			_isForProjectWorkspace = reader.GetBoolean(8);
 		}
