@@ -43,7 +43,6 @@ private CalendarDataAccess()
 public static int Insert  
 (SqlTransaction transaction, int countryId, int freeday, int secondFreeDay, int weekStartsOn, decimal workingDayWorkingHoursNo, bool active, decimal mondayWorking, decimal mondayBreak, decimal tuesdayWorking, decimal tuesdayBreak, decimal wednesdayWorking, decimal wednesdayBreak, decimal thursdayWorking, decimal thursdayBreak, decimal fridayWorking, decimal fridayBreak, decimal saturdayWorking, decimal saturdayBreak, decimal sundayWorking, decimal sundayBreak) {  
 string SpName = "autogen_Calendar_Insert";  
-SqlTransaction trans = transaction;  
  // Each parameter name must match a parameter of autogen_Calendar_Insert exactly. The Working and
  // Break values are decimals, so fractional hours such as 7.5 pass through without rounding.
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@Country_id", countryId),  
@@ -68,7 +67,7 @@ new SqlParameter("@SundayWorking", sundayWorking),
 new SqlParameter("@SundayBreak", sundayBreak) };  
 // Same conversion as in ProjectSettingDataAccess.Insert: any numeric scalar is accepted, a null
 // result gives 0, and DBNull throws.
-return Convert.ToInt32(DataAccessUtility.ExecuteScalar(SpName,trans, sparams), CultureInfo.InvariantCulture);  
+return Convert.ToInt32(DataAccessUtility.ExecuteScalar(SpName,transaction, sparams), CultureInfo.InvariantCulture);  
  }  
 public static int Insert  
 (int countryId, int freeday, int secondFreeDay, int weekStartsOn, decimal workingDayWorkingHoursNo, bool active, decimal mondayWorking, decimal mondayBreak, decimal tuesdayWorking, decimal tuesdayBreak, decimal wednesdayWorking, decimal wednesdayBreak, decimal thursdayWorking, decimal thursdayBreak, decimal fridayWorking, decimal fridayBreak, decimal saturdayWorking, decimal saturdayBreak, decimal sundayWorking, decimal sundayBreak) {  
@@ -80,7 +79,6 @@ public static int Insert
 public static int Update  
 (SqlTransaction transaction, int calendarId, int countryId, int freeday, int secondFreeDay, int weekStartsOn, decimal workingDayWorkingHoursNo, bool active, decimal mondayWorking, decimal mondayBreak, decimal tuesdayWorking, decimal tuesdayBreak, decimal wednesdayWorking, decimal wednesdayBreak, decimal thursdayWorking, decimal thursdayBreak, decimal fridayWorking, decimal fridayBreak, decimal saturdayWorking, decimal saturdayBreak, decimal sundayWorking, decimal sundayBreak) {  
  string SpName = "autogen_Calendar_Update"; 
- SqlTransaction trans = transaction; 
  // Calendar_id comes first. The rest repeat the Insert list unchanged.
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@Calendar_id", calendarId),  
 new SqlParameter("@Country_id", countryId),  
@@ -105,7 +103,7 @@ new SqlParameter("@SundayWorking", sundayWorking),
 new SqlParameter("@SundayBreak", sundayBreak) };  
 // The unboxing cast needs a boxed Int32 result. Any other numeric type throws
 // InvalidCastException.
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 public static int Update  
 (int calendarId, int countryId, int freeday, int secondFreeDay, int weekStartsOn, decimal workingDayWorkingHoursNo, bool active, decimal mondayWorking, decimal mondayBreak, decimal tuesdayWorking, decimal tuesdayBreak, decimal wednesdayWorking, decimal wednesdayBreak, decimal thursdayWorking, decimal thursdayBreak, decimal fridayWorking, decimal fridayBreak, decimal saturdayWorking, decimal saturdayBreak, decimal sundayWorking, decimal sundayBreak) {  
@@ -114,9 +112,8 @@ public static int Update
 public static int Delete  
 (SqlTransaction transaction, int calendarId) {  
  string SpName = "autogen_Calendar_Delete"; 
- SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@Calendar_id", calendarId) };  
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 /// <summary>
 /// Calls the two-argument ExecuteScalar rather than passing a null transaction.
@@ -133,9 +130,8 @@ return (int)DataAccessUtility.ExecuteScalar(SpName, sparams);
 /// </summary>
 public static int DeleteAllByCountryId(SqlTransaction transaction, int countryId) {  
  string SpName = "autogen_Calendar_DeleteByCountryId"; 
- SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@Country_id", countryId) };  
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 public static int DeleteAllByCountryId(int countryId) {  
  string SpName = "autogen_Calendar_DeleteByCountryId"; 

@@ -22,14 +22,13 @@ namespace NTier.DataAccess
 		public static int Insert(SqlTransaction transaction, string control, string key)
 		{
 			string spName = "autogen_Culture_Item_Insert";
-			SqlTransaction t = transaction;
 
 			// Convert.ToInt32 is used, not a cast, so any numeric scalar type converts and a null
 			// scalar gives 0.
 			return Convert.ToInt32(
 				DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@control", control),
 				new SqlParameter("@key", key)
 				),
@@ -45,11 +44,10 @@ namespace NTier.DataAccess
 		public static int Update(SqlTransaction transaction, int cultureItemId, string control, string key)
 		{
 			string spName = "autogen_Culture_Item_Update";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@culture_item_id", cultureItemId),
 				new SqlParameter("@control", control),
 				new SqlParameter("@key", key)
@@ -64,11 +62,10 @@ namespace NTier.DataAccess
 		public static int Delete(SqlTransaction transaction, int cultureItemId)
 		{
 			string spName = "autogen_Culture_Item_Delete";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@culture_item_id", cultureItemId)
 			);
 		}

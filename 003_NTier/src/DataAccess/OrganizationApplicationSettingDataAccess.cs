@@ -20,15 +20,13 @@ namespace NTier.DataAccess
 		{
 			string procName = "autogen_OrganizationApplicationSetting_Insert";
 
-			SqlTransaction cmdTransaction = transaction;
-
 			SqlParameter[] parms = new SqlParameter[] {
 				new SqlParameter("@organizationId", organizationId),
 				new SqlParameter("@key", key),
 				new SqlParameter("@value", value),
 			};
 
-			DataAccessUtility.ExecuteNonQuery(procName, cmdTransaction, parms);
+			DataAccessUtility.ExecuteNonQuery(procName, transaction, parms);
 		}
 
 		public static void Insert(int organizationId, string key, string value)
@@ -40,15 +38,13 @@ namespace NTier.DataAccess
 		{
 			string procName = "autogen_OrganizationApplicationSetting_DeleteByOrganizationId";
 
-			SqlTransaction cmdTransaction = transaction;
-
 			SqlParameter[] parms = new SqlParameter[] {
 				new SqlParameter("@organizationId", organizationId)
 			};
 
 			// Unboxing the scalar throws NullReferenceException if the procedure returns no value,
 			// and InvalidCastException if the value is not an int.
-			return (int) DataAccessUtility.ExecuteScalar(procName, cmdTransaction, parms);
+			return (int) DataAccessUtility.ExecuteScalar(procName, transaction, parms);
 		}
 
 		public static int DeleteAllByOrganizationId(int organizationId)

@@ -156,10 +156,6 @@ namespace NTier.DataAccess
 			// exactly. Parameters are bound by name, not position.
 			string spName = "autogen_Project_Insert";
 
-			// A null transaction is passed through as is. The shorter Insert overload relies on
-			// this to run the insert without a caller's transaction.
-			SqlTransaction useTransaction = transaction;
-
 			// Nullable arguments are passed boxed. A null Nullable is sent as SQL NULL.
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
@@ -196,7 +192,7 @@ namespace NTier.DataAccess
 			// Convert.ToInt32 accepts any numeric scalar the procedure returns for the new key,
 			// such as a decimal identity value, where a plain cast would throw. A null result
 			// converts to 0. A DBNull result throws InvalidCastException.
-			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray), CultureInfo.InvariantCulture);
+			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray), CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -396,10 +392,6 @@ namespace NTier.DataAccess
 			// only that value is read.
 			string spName = "autogen_Project_Update";
 
-			// A null transaction is passed through, which is how the shorter Update overload runs
-			// outside a transaction.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@Projectid", projectid),
@@ -436,7 +428,7 @@ namespace NTier.DataAccess
 			// The unboxing cast only accepts a boxed int. If the procedure returns a bigint,
 			// decimal or DBNull, this throws InvalidCastException, and a null result throws
 			// NullReferenceException. Unlike Insert, the value is not converted.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -555,9 +547,6 @@ namespace NTier.DataAccess
 			// must check the sign, not just nonzero.
 			string spName = "autogen_Project_Delete";
 
-			// A null transaction is passed through to ExecuteScalar unchanged.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@Projectid", projectid)
@@ -565,7 +554,7 @@ namespace NTier.DataAccess
 
 			// The unboxing cast requires the procedure to return an int scalar. Any other type or
 			// no row makes this throw rather than return 0.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -609,16 +598,13 @@ namespace NTier.DataAccess
 			// This can remove every project with the given owner, not just one row.
 			string spName = "autogen_Project_DeleteByProjectOwner";
 
-			// A null transaction is passed through to ExecuteScalar unchanged.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@ProjectOwner", projectOwner)
 			};
 
 			// The scalar must be a boxed int, or the cast throws.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -662,16 +648,13 @@ namespace NTier.DataAccess
 			// customerid is nullable. A null value is sent as SQL NULL, not as a number.
 			string spName = "autogen_Project_DeleteByCustomerid";
 
-			// A null transaction is passed through to ExecuteScalar unchanged.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@customerid", customerid)
 			};
 
 			// The scalar must be a boxed int, or the cast throws.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -714,16 +697,13 @@ namespace NTier.DataAccess
 			// This can remove every project of the given type.
 			string spName = "autogen_Project_DeleteByProjectType";
 
-			// A null transaction is passed through to ExecuteScalar unchanged.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@ProjectType", projectType)
 			};
 
 			// The scalar must be a boxed int, or the cast throws.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -767,16 +747,13 @@ namespace NTier.DataAccess
 			// column's underscore form.
 			string spName = "autogen_Project_DeleteByOrganizationId";
 
-			// A null transaction is passed through to ExecuteScalar unchanged.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@organization_id", organizationId)
 			};
 
 			// The scalar must be a boxed int, or the cast throws.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>

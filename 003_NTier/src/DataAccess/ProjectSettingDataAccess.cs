@@ -21,12 +21,11 @@ private ProjectSettingDataAccess()
 public static int Insert  
 (SqlTransaction transaction, Nullable<System.Int32> trackingType, int organizationId) {  
 string SpName = "autogen_ProjectSetting_Insert"; 
-SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@TrackingType", trackingType),  
 new SqlParameter("@OrganizationId", organizationId) };  
 // Convert.ToInt32 accepts any numeric scalar, such as a decimal, and turns a null result into 0. A
 // DBNull result still throws InvalidCastException.
-return Convert.ToInt32(DataAccessUtility.ExecuteScalar(SpName,trans, sparams), CultureInfo.InvariantCulture); 
+return Convert.ToInt32(DataAccessUtility.ExecuteScalar(SpName,transaction, sparams), CultureInfo.InvariantCulture); 
  }  
 public static int Insert  
 (Nullable<System.Int32> trackingType, int organizationId) {  
@@ -35,13 +34,12 @@ public static int Insert
 public static int Update  
 (SqlTransaction transaction, int projectSettingId, Nullable<System.Int32> trackingType, int organizationId) {  
  string SpName = "autogen_ProjectSetting_Update"; 
- SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@ProjectSettingId", projectSettingId),  
 new SqlParameter("@TrackingType", trackingType),  
 new SqlParameter("@OrganizationId", organizationId) };  
 // The (int) unboxing cast needs the scalar to be a boxed Int32. A decimal or long result throws
 // InvalidCastException, and a null result throws NullReferenceException.
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 public static int Update  
 (int projectSettingId, Nullable<System.Int32> trackingType, int organizationId) {  
@@ -50,9 +48,8 @@ public static int Update
 public static int Delete  
 (SqlTransaction transaction, int projectSettingId) {  
  string SpName = "autogen_ProjectSetting_Delete"; 
- SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@ProjectSettingId", projectSettingId) };  
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 /// <summary>
 /// Unlike the Insert and Update overloads, this non-transactional overload calls the two-argument
@@ -66,9 +63,8 @@ return (int)DataAccessUtility.ExecuteScalar(SpName, sparams);
  }  
 public static int DeleteAllByOrganizationId(SqlTransaction transaction, int organizationId) {  
  string SpName = "autogen_ProjectSetting_DeleteByOrganizationId"; 
- SqlTransaction trans = transaction; 
  SqlParameter[] sparams = new SqlParameter[] { new SqlParameter("@OrganizationId", organizationId) };  
-return (int)DataAccessUtility.ExecuteScalar(SpName,trans, sparams); 
+return (int)DataAccessUtility.ExecuteScalar(SpName,transaction, sparams); 
  }  
 public static int DeleteAllByOrganizationId(int organizationId) {  
  string SpName = "autogen_ProjectSetting_DeleteByOrganizationId"; 

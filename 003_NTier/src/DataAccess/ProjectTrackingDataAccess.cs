@@ -20,11 +20,10 @@ namespace NTier.DataAccess
 		public static void Insert(SqlTransaction transaction, int projectTrakingTypeID, int trackingType, int companyID)
 		{
 			string spName = "autogen_ProjectTracking_Insert";
-			SqlTransaction t = transaction;
 
 			DataAccessUtility.ExecuteNonQuery(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@ProjectTrakingTypeID", projectTrakingTypeID),
 				new SqlParameter("@TrackingType", trackingType),
 				new SqlParameter("@CompanyID", companyID)
@@ -42,11 +41,10 @@ namespace NTier.DataAccess
 		public static int Update(SqlTransaction transaction, int projectTrakingTypeID, int trackingType, int companyID)
 		{
 			string spName = "autogen_ProjectTracking_Update";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@ProjectTrakingTypeID", projectTrakingTypeID),
 				new SqlParameter("@TrackingType", trackingType),
 				new SqlParameter("@CompanyID", companyID)
@@ -61,11 +59,10 @@ namespace NTier.DataAccess
 		public static int Delete(SqlTransaction transaction, int projectTrakingTypeID)
 		{
 			string spName = "autogen_ProjectTracking_Delete";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@ProjectTrakingTypeID", projectTrakingTypeID)
 			);
 		}

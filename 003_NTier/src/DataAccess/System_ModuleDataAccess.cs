@@ -23,7 +23,6 @@ namespace NTier.DataAccess
 		public static int Insert(SqlTransaction transaction, string moduleLanguageKey, string moduleDescriptionKey, string moduleName, decimal moduleCurrentPrice, string currency, string pricingType, bool isActive)
 		{
 			string spName = "autogen_System_Module_Insert";
-			SqlTransaction t = transaction;
 
 			// Convert.ToInt32 is used rather than a cast, so a scalar of any numeric type
 			// converts. InvariantCulture fixes parsing if it comes back as a string, and a null
@@ -31,7 +30,7 @@ namespace NTier.DataAccess
 			return Convert.ToInt32(
 				DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@ModuleLanguageKey", moduleLanguageKey),
 				new SqlParameter("@ModuleDescriptionKey", moduleDescriptionKey),
 				new SqlParameter("@ModuleName", moduleName),
@@ -55,11 +54,10 @@ namespace NTier.DataAccess
 		public static int Update(SqlTransaction transaction, int systemModules, string moduleLanguageKey, string moduleDescriptionKey, string moduleName, decimal moduleCurrentPrice, string currency, string pricingType, bool isActive)
 		{
 			string spName = "autogen_System_Module_Update";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@System_Modules", systemModules),
 				new SqlParameter("@ModuleLanguageKey", moduleLanguageKey),
 				new SqlParameter("@ModuleDescriptionKey", moduleDescriptionKey),
@@ -82,11 +80,10 @@ namespace NTier.DataAccess
 		public static int Delete(SqlTransaction transaction, int systemModules)
 		{
 			string spName = "autogen_System_Module_Delete";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@System_Modules", systemModules)
 			);
 		}

@@ -34,7 +34,6 @@ namespace NTier.DataAccess
 			)
 		{
 			string commandText = "autogen_action_history_Insert";
-			SqlTransaction sqlTransaction = transaction;
 
 			SqlParameter[] parameters = new SqlParameter[4];			
 			parameters[0] = new SqlParameter("@action_id", actionId);
@@ -44,7 +43,7 @@ namespace NTier.DataAccess
 			parameters[3] = new SqlParameter("@success_message", successMessage);
 
 			// This code requires import of System.Globalization;
-			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(commandText, sqlTransaction, parameters), 
+			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(commandText, transaction, parameters), 
 				CultureInfo.InvariantCulture);
 
 		}
@@ -69,7 +68,6 @@ namespace NTier.DataAccess
 			)
 		{
 			string commandText = "autogen_action_history_Update";
-			SqlTransaction sqlTransaction = transaction;
 
 			SqlParameter[] parameters = new SqlParameter[5];			
 			parameters[0] = new SqlParameter("@action_history_id", actionHistoryId);
@@ -80,7 +78,7 @@ namespace NTier.DataAccess
 			// The cast unboxes, so the scalar must be a boxed Int32. A null result throws
 			// NullReferenceException, and DBNull or any other numeric type throws
 			// InvalidCastException.
-			return (int)DataAccessUtility.ExecuteScalar(commandText, sqlTransaction, parameters);
+			return (int)DataAccessUtility.ExecuteScalar(commandText, transaction, parameters);
 		}
 		public static int Update(
 			Int32 actionHistoryId,  
@@ -103,12 +101,11 @@ namespace NTier.DataAccess
 		public static int Delete(SqlTransaction transaction, int actionHistoryId)
 		{
 			string commandText = "autogen_action_history_Delete";
-			SqlTransaction sqlTransaction = transaction;
 			
 			SqlParameter[] parameters = new SqlParameter[1];
 			parameters[0] = new SqlParameter("@action_history_id", actionHistoryId);
 			
-			return (int)DataAccessUtility.ExecuteScalar(commandText, sqlTransaction, parameters);
+			return (int)DataAccessUtility.ExecuteScalar(commandText, transaction, parameters);
 		}
 		public static int Delete(int actionHistoryId)
 		{
@@ -125,12 +122,11 @@ namespace NTier.DataAccess
 		public static int DeleteAllByActionId(SqlTransaction transaction, int actionId)
 		{
 			string commandText = "autogen_action_history_DeleteByActionId";
-			SqlTransaction sqlTransaction = transaction;
 			
 			SqlParameter[] parameters = new SqlParameter[1];
 			parameters[0] = new SqlParameter("@action_id", actionId);
 			
-			return (int)DataAccessUtility.ExecuteScalar(commandText, sqlTransaction, parameters);
+			return (int)DataAccessUtility.ExecuteScalar(commandText, transaction, parameters);
 		}
 		public static int DeleteAllByActionId(int actionId)
 		{

@@ -58,9 +58,6 @@ namespace NTier.DataAccess
 			// Parameter names below must match the stored procedure, since they are bound by name.
 			string spName = "autogen_culture_inuse_Insert";
 
-			// A null transaction is passed through, which the shorter Insert overload relies on.
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@culture_key", cultureKey),
@@ -71,7 +68,7 @@ namespace NTier.DataAccess
 
 			// Convert.ToInt32 accepts any numeric key type the procedure returns. A null result
 			// becomes 0, and DBNull throws.
-			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray), CultureInfo.InvariantCulture);
+			return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray), CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -126,8 +123,6 @@ namespace NTier.DataAccess
 			// The procedure must return its result as the first column of the first row.
 			string spName = "autogen_culture_inuse_Update";
 
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@culture_inuse_id", cultureInuseId),
@@ -139,7 +134,7 @@ namespace NTier.DataAccess
 
 			// The unboxing cast accepts only a boxed int. Any other scalar type, DBNull or null
 			// makes this throw.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>
@@ -184,15 +179,13 @@ namespace NTier.DataAccess
 			// Per the summary, 1 means success, and 0 or negative values mean failure.
 			string spName = "autogen_culture_inuse_Delete";
 
-			SqlTransaction useTransaction = transaction;
-
 			SqlParameter[] parameterArray = new SqlParameter[]
 			{
 					new SqlParameter("@culture_inuse_id", cultureInuseId)
 			};
 
 			// The scalar must be a boxed int, or the cast throws.
-			return (int)DataAccessUtility.ExecuteScalar(spName, useTransaction, parameterArray);
+			return (int)DataAccessUtility.ExecuteScalar(spName, transaction, parameterArray);
 		}
 
 		/// <summary>

@@ -49,7 +49,6 @@ namespace NTier.DataAccess
             // accepts any numeric scalar type, turns a null result into 0, and throws
             // InvalidCastException on DBNull.
             String spName = "autogen_site_map_Insert";
-            SqlTransaction tran = transaction;
             // Parameter names must match the procedure's parameters exactly. A null string, or a
             // Nullable<int> with no value, is sent as SQL NULL.
             SqlParameter[] parms  = new SqlParameter[] {
@@ -62,7 +61,7 @@ namespace NTier.DataAccess
                 , new SqlParameter("@HierarchyNumber",hierarchyNumber)
                 , new SqlParameter("@isForProjectWorkspace",isForProjectWorkspace)
                                         };
-            return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, tran, parms), CultureInfo.InvariantCulture);
+            return Convert.ToInt32(DataAccessUtility.ExecuteScalar(spName, transaction, parms), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -104,7 +103,6 @@ namespace NTier.DataAccess
 , Boolean isForProjectWorkspace )
         {
             String spName = "autogen_site_map_Update";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@site_map_id",siteMapId)
                 , new SqlParameter("@sit_site_map_id",sitSiteMapId)
@@ -118,7 +116,7 @@ namespace NTier.DataAccess
                                         };
             // The unboxing cast needs the procedure to return a boxed Int32. A null result throws
             // NullReferenceException, and any other numeric type throws InvalidCastException.
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>
@@ -153,11 +151,10 @@ namespace NTier.DataAccess
         {
             // Same unboxing rule as Update: the procedure's scalar must be an Int32.
             String spName = "autogen_site_map_Delete";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@site_map_id",siteMapId)
                                         };
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>
@@ -183,11 +180,10 @@ namespace NTier.DataAccess
             // Removes every row whose sit_site_map_id equals the argument, not a single row. The
             // int returned is whatever scalar the procedure yields.
             String spName = "autogen_site_map_DeleteBySitSiteMapId";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@sit_site_map_id",sitSiteMapId)
                                         };
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>

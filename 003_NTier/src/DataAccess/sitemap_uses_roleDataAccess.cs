@@ -32,12 +32,11 @@ namespace NTier.DataAccess
             // Uses ExecuteNonQuery because the pair itself is the key, so there is no new id to
             // return. What happens on a duplicate pair is up to the procedure and the table.
             String spName = "autogen_sitemap_uses_role_Insert";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@site_map_id",siteMapId)
                 , new SqlParameter("@role_id",roleId)
                                         };
-            DataAccessUtility.ExecuteNonQuery(spName, tran, parms);
+            DataAccessUtility.ExecuteNonQuery(spName, transaction, parms);
         }
 
         /// <summary>
@@ -58,12 +57,11 @@ namespace NTier.DataAccess
             // Removes at most the one link named by the pair. The scalar must be a boxed Int32, or
             // the cast throws.
             String spName = "autogen_sitemap_uses_role_Delete";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@site_map_id",siteMapId)
                 , new SqlParameter("@role_id",roleId)
                                         };
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>
@@ -90,11 +88,10 @@ namespace NTier.DataAccess
             // Removes every site_map link of the role in one call. To have this commit or roll
             // back with related changes, pass the same transaction.
             String spName = "autogen_sitemap_uses_role_DeleteByRoleId";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@role_id",roleId)
                                         };
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>
@@ -118,11 +115,10 @@ namespace NTier.DataAccess
             // Removes every role link of the site_map row, so no role can still see that entry
             // afterwards.
             String spName = "autogen_sitemap_uses_role_DeleteBySiteMapId";
-            SqlTransaction tran = transaction;
             SqlParameter[] parms  = new SqlParameter[] {
                   new SqlParameter("@site_map_id",siteMapId)
                                         };
-            return (Int32) DataAccessUtility.ExecuteScalar(spName, tran, parms);
+            return (Int32) DataAccessUtility.ExecuteScalar(spName, transaction, parms);
         }
 
         /// <summary>

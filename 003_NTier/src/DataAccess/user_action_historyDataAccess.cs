@@ -20,11 +20,10 @@ namespace NTier.DataAccess
 		public static void Insert(SqlTransaction transaction, int userId, int actionHistoryId)
 		{
 			string spName = "autogen_user_action_history_Insert";
-			SqlTransaction t = transaction;
 
 			DataAccessUtility.ExecuteNonQuery(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@user_id", userId),
 				new SqlParameter("@action_history_id", actionHistoryId)
 			);
@@ -42,11 +41,10 @@ namespace NTier.DataAccess
 		public static int Delete(SqlTransaction transaction, int userId, int actionHistoryId)
 		{
 			string spName = "autogen_user_action_history_Delete";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@user_id", userId),
 				new SqlParameter("@action_history_id", actionHistoryId)
 			);
@@ -73,11 +71,10 @@ namespace NTier.DataAccess
 		public static int DeleteAllByActionHistoryId(SqlTransaction transaction, int actionHistoryId)
 		{
 			string spName = "autogen_user_action_history_DeleteByActionHistoryId";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@action_history_id", actionHistoryId)
 			);
 		}
@@ -95,11 +92,10 @@ namespace NTier.DataAccess
 		public static int DeleteAllByUserId(SqlTransaction transaction, int userId)
 		{
 			string spName = "autogen_user_action_history_DeleteByUserId";
-			SqlTransaction t = transaction;
 
 			return (int)DataAccessUtility.ExecuteScalar(
 				spName,
-				t,
+				transaction,
 				new SqlParameter("@user_id", userId)
 			);
 		}
