@@ -76,7 +76,6 @@ public sealed class organizationDataAccess
 		SqlTransaction transaction,
 		int organizationId, int countryId, string name, bool active, string address1, string address2, string phone1, string phone2, string email1, string email2, string guid, string code, bool? registered, int? cultureInuseId, DateTime created, decimal documentSpaceSize)
 	{
-		int returnValue;  
 		// Sixteen slots: the organization id first, then the same fields as Insert in the same
 		// order.
 		SqlParameter[] sp = new SqlParameter[16];
@@ -103,8 +102,7 @@ public sealed class organizationDataAccess
 		string sql = "autogen_organization_Update";
 		// Unlike Insert, the result is unboxed directly, so the procedure must return an int
 		// scalar. Any other numeric type throws InvalidCastException.
-		returnValue =  (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-		return  returnValue;  
+		return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 	}
 	
 	//Update method without transaction
@@ -120,29 +118,25 @@ public sealed class organizationDataAccess
 		SqlTransaction transaction,
 		int organizationId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@organization_id", organizationId);
 			
 		string sql = "autogen_organization_Delete";
 		
 			// The procedure must return an int scalar for this cast, or it throws.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue ; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}
 	//Delete method without transaction
 	public static int Delete(
 		int organizationId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@organization_id", organizationId);
 			
 		string sql = "autogen_organization_Delete";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue ; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}
 	// DeleteByall method with transaction
@@ -150,29 +144,25 @@ public sealed class organizationDataAccess
 		SqlTransaction transaction,
 		int? cultureInuseId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@culture_inuse_id", cultureInuseId);
 			
 		string sql = "autogen_organization_DeleteByCultureInuseId";
 		
 			// Same int-scalar requirement as the other deletes.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}	
 	// DeleteByall method without transaction
 	public static int DeleteAllByCultureInuseId(
 		int? cultureInuseId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@culture_inuse_id", cultureInuseId);
 			
 		string sql = "autogen_organization_DeleteByCultureInuseId";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}	
 	// DeleteByall method with transaction
@@ -180,29 +170,25 @@ public sealed class organizationDataAccess
 		SqlTransaction transaction,
 		int countryId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@country_id", countryId);
 			
 		string sql = "autogen_organization_DeleteByCountryId";
 		
 			// The procedure must return an int scalar, or the cast throws.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}	
 	// DeleteByall method without transaction
 	public static int DeleteAllByCountryId(
 		int countryId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@country_id", countryId);
 			
 		string sql = "autogen_organization_DeleteByCountryId";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}	
 	//Select method

@@ -42,7 +42,6 @@ public sealed class user_specific_system_settingDataAccess
 		SqlTransaction transaction,
 		int userId, int systemSettingsId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[2];
 						sp[user_id] = new SqlParameter("@user_id", userId);			
 						sp[system_settings_id] = new SqlParameter("@system_settings_id", systemSettingsId);
@@ -52,15 +51,13 @@ public sealed class user_specific_system_settingDataAccess
 			// The unboxing cast requires the procedure to return an int scalar. A bigint or
 			// decimal result throws InvalidCastException, and a null result throws
 			// NullReferenceException.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue ; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}
 	//Delete method without transaction
 	public static int Delete(
 		int userId, int systemSettingsId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[2];
 						sp[user_id] = new SqlParameter("@user_id", userId);			
 						sp[system_settings_id] = new SqlParameter("@system_settings_id", systemSettingsId);
@@ -69,8 +66,7 @@ public sealed class user_specific_system_settingDataAccess
 		
 			// Same as the transactional delete, but through the ExecuteScalar overload that takes
 			// no transaction.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue ; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}
 	// DeleteByall method with transaction
@@ -78,7 +74,6 @@ public sealed class user_specific_system_settingDataAccess
 		SqlTransaction transaction,
 		int systemSettingsId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[1];
 						// With a single parameter the slot is always 0, so the constants are not
 						// used here.
@@ -87,22 +82,19 @@ public sealed class user_specific_system_settingDataAccess
 		string sql = "autogen_user_specific_system_setting_DeleteBySystemSettingsId";
 		
 			// The procedure must return an int scalar for the unboxing cast to succeed.
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}	
 	// DeleteByall method without transaction
 	public static int DeleteAllBySystemSettingsId(
 		int systemSettingsId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@system_settings_id", systemSettingsId);
 			
 		string sql = "autogen_user_specific_system_setting_DeleteBySystemSettingsId";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}	
 	// DeleteByall method with transaction
@@ -110,28 +102,24 @@ public sealed class user_specific_system_settingDataAccess
 		SqlTransaction transaction,
 		int userId)
 	{
-		int returnValue;  
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@user_id", userId);
 			
 		string sql = "autogen_user_specific_system_setting_DeleteByUserId";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, transaction, sp);
 		
 	}	
 	// DeleteByall method without transaction
 	public static int DeleteAllByUserId(
 		int userId)
 	{
-		int returnValue;  		
 		SqlParameter[] sp = new SqlParameter[1];
 						sp[0] = new SqlParameter("@user_id", userId);
 			
 		string sql = "autogen_user_specific_system_setting_DeleteByUserId";
 		
-			returnValue  = (int) DataAccessUtility.ExecuteScalar(sql, sp);
-			return  returnValue; 
+			return (int) DataAccessUtility.ExecuteScalar(sql, sp);
 		
 	}	
 	//Select method
