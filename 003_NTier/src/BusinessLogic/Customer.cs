@@ -251,8 +251,8 @@ namespace NTier.BusinessLogic
 		/// </summary>
 		internal static IList List(Type typeOfCollection)
 		{
-			IList priv = (IList)Activator.CreateInstance(typeOfCollection);
-			return MakeCustomerList(priv, CustomerDataAccess.SelectAll());
+			IList collection = (IList)Activator.CreateInstance(typeOfCollection);
+			return MakeCustomerList(collection, CustomerDataAccess.SelectAll());
 		}
 
 
@@ -268,8 +268,8 @@ namespace NTier.BusinessLogic
 		
 		internal static IList ListByCountryId(int countryId, Type typeOfCollection)
 		{
-			IList priv = (IList)Activator.CreateInstance(typeOfCollection);
-			return MakeCustomerList(priv, CustomerDataAccess.SelectAllByCountryId(countryId));
+			IList collection = (IList)Activator.CreateInstance(typeOfCollection);
+			return MakeCustomerList(collection, CustomerDataAccess.SelectAllByCountryId(countryId));
 		}
 
 		private static IList ListByCountryId(int countryId, IList collectionToFill)
@@ -292,8 +292,8 @@ namespace NTier.BusinessLogic
 		
 		internal static IList ListByOrganizationId(int organizationId, Type typeOfCollection)
 		{
-			IList priv = (IList)Activator.CreateInstance(typeOfCollection);
-			return MakeCustomerList(priv, CustomerDataAccess.SelectAllByOrganizationId(organizationId));
+			IList collection = (IList)Activator.CreateInstance(typeOfCollection);
+			return MakeCustomerList(collection, CustomerDataAccess.SelectAllByOrganizationId(organizationId));
 		}
 
 		private static IList ListByOrganizationId(int organizationId, IList collectionToFill)

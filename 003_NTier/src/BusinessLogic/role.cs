@@ -173,10 +173,10 @@ namespace NTier.BusinessLogic {
     /// </summary>
     internal static IList List(Type typeOfCollection) {
       // Instantiate a new IList with the specified typeOfCollection
-			IList cabCollection = (IList) Activator.CreateInstance(typeOfCollection);
+			IList collection = (IList) Activator.CreateInstance(typeOfCollection);
 			// typeOfCollection needs a public parameterless constructor and must implement IList;
 			// otherwise creation or the cast throws.
-			return MakeroleList(cabCollection,
+			return MakeroleList(collection,
 			                          NTier.DataAccess.roleDataAccess.SelectAll());
     }
     
