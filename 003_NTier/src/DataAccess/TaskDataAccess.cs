@@ -70,9 +70,9 @@ namespace NTier.DataAccess
 		{
 			string spName = "autogen_Task_Insert";
 
-			// Insert sends no @TaskId, so it needs one slot per column after TaskId:
-			// AdministrativeTimeId (28) slots, indices 0 to 27.
-			SqlParameter[] sqlParams = new SqlParameter[AdministrativeTimeId];
+			// Insert sends no @TaskId, so it needs one slot per column after TaskId: 28 slots,
+			// indices 0 to 27.
+			SqlParameter[] sqlParams = new SqlParameter[28];
 
 			sqlParams[0] = new SqlParameter("@project_id", projectId);
 			// A null Nullable is sent as SQL NULL. The same goes for null strings such as wbs,
@@ -86,29 +86,24 @@ namespace NTier.DataAccess
 			sqlParams[7] = new SqlParameter("@StartDate", startDate);
 			sqlParams[8] = new SqlParameter("@FinnishDate", finnishDate);
 			sqlParams[9] = new SqlParameter("@isSummary", isSummary);
-			// From here each slot is named by the constant one column earlier, because index k
-			// holds column k+1. For example, slot isSummary (10) carries @RemainingWork (column
-			// 11), and slot Type (27) carries @AdministrativeTimeId (column 28). The
-			// TaskDataAccess prefix is needed where a bool parameter of the same name hides the
-			// constant; without it the index would be a bool and would not compile.
-			sqlParams[TaskDataAccess.isSummary] = new SqlParameter("@RemainingWork", remainingWork);
-			sqlParams[RemainingWork] = new SqlParameter("@WBS", wbs);
-			sqlParams[Wbs] = new SqlParameter("@TaskName", taskName);
-			sqlParams[TaskName] = new SqlParameter("@isMileStone", isMileStone);
-			sqlParams[TaskDataAccess.isMileStone] = new SqlParameter("@isPulished", isPulished);
-			sqlParams[TaskDataAccess.isPulished] = new SqlParameter("@isGlobal", isGlobal);
-			sqlParams[TaskDataAccess.isGlobal] = new SqlParameter("@IsActive", isActive);
-			sqlParams[IsActive] = new SqlParameter("@Duration", duration);
-			sqlParams[Duration] = new SqlParameter("@isBillable", isBillable);
-			sqlParams[TaskDataAccess.isBillable] = new SqlParameter("@OvtWork", ovtWork);
-			sqlParams[OvtWork] = new SqlParameter("@OvtCost", ovtCost);
-			sqlParams[OvtCost] = new SqlParameter("@Note", note);
-			sqlParams[Note] = new SqlParameter("@OutLineLevel", outLineLevel);
-			sqlParams[OutLineLevel] = new SqlParameter("@EffortDriven", effortDriven);
-			sqlParams[EffortDriven] = new SqlParameter("@ConstraintType", constraintType);
-			sqlParams[ConstraintType] = new SqlParameter("@ConstraintDate", constraintDate);
-			sqlParams[ConstraintDate] = new SqlParameter("@Type", type);
-			sqlParams[Type] = new SqlParameter("@AdministrativeTimeId", administrativeTimeId);
+			sqlParams[10] = new SqlParameter("@RemainingWork", remainingWork);
+			sqlParams[11] = new SqlParameter("@WBS", wbs);
+			sqlParams[12] = new SqlParameter("@TaskName", taskName);
+			sqlParams[13] = new SqlParameter("@isMileStone", isMileStone);
+			sqlParams[14] = new SqlParameter("@isPulished", isPulished);
+			sqlParams[15] = new SqlParameter("@isGlobal", isGlobal);
+			sqlParams[16] = new SqlParameter("@IsActive", isActive);
+			sqlParams[17] = new SqlParameter("@Duration", duration);
+			sqlParams[18] = new SqlParameter("@isBillable", isBillable);
+			sqlParams[19] = new SqlParameter("@OvtWork", ovtWork);
+			sqlParams[20] = new SqlParameter("@OvtCost", ovtCost);
+			sqlParams[21] = new SqlParameter("@Note", note);
+			sqlParams[22] = new SqlParameter("@OutLineLevel", outLineLevel);
+			sqlParams[23] = new SqlParameter("@EffortDriven", effortDriven);
+			sqlParams[24] = new SqlParameter("@ConstraintType", constraintType);
+			sqlParams[25] = new SqlParameter("@ConstraintDate", constraintDate);
+			sqlParams[26] = new SqlParameter("@Type", type);
+			sqlParams[27] = new SqlParameter("@AdministrativeTimeId", administrativeTimeId);
 
 			// Convert.ToInt32 accepts any boxed numeric scalar, such as a decimal identity value,
 			// where a bare (int) cast would only unbox an int.
