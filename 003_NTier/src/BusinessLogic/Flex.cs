@@ -93,14 +93,14 @@ namespace NTier.BusinessLogic
 			// Returns null when no row has this flexid, so callers must check the result before
 			// using it. The reader is closed once the single row has been read.
 			SqlDataReader reader = FlexDataAccess.Select(flexid);
-			Flex Flex = null;
+			Flex flex = null;
 			if (reader.Read())
 			{
-				Flex = new Flex();
-				Flex.LoadReader(reader);
+				flex = new Flex();
+				flex.LoadReader(reader);
 			}
 			reader.Close();
-			return Flex;
+			return flex;
 		}
 		
 		////////////////////////////////////////////////////////////
@@ -239,9 +239,9 @@ namespace NTier.BusinessLogic
 			SqlDataReader reader = FlexDataAccess.SelectAllByFlexTypeId(flexTypeId);
 			while (reader.Read())
 			{
-				Flex Flex = new Flex();
-				Flex.LoadReader(reader);
-				collectionToFill.Add(Flex);
+				Flex flex = new Flex();
+				flex.LoadReader(reader);
+				collectionToFill.Add(flex);
 			}
 			reader.Close();
 			return collectionToFill;
